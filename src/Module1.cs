@@ -7,6 +7,8 @@ using GreetingDlg;
 using DownloadDlg;
 using CalcFilters;
 
+namespace DorreRia;
+
 internal partial class Module1
 {
     internal static unsafe void delete(void* A_0, void* A_1)

@@ -1,0 +1,404 @@
+using System;
+using System.Configuration;
+using System.Globalization;
+using System.IO;
+using System.Net;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Windows.Forms;
+using DownloadDlg;
+using GreetingDlg;
+
+namespace DorreRia;
+
+internal partial class Module1
+{
+    internal static unsafe CManagement* pManagement;
+    internal static unsafe CCalcFilter* pCalcFilter;
+    internal static unsafe CMainFrame* pMainFrame;
+    internal static int g_nFilterTyp;
+    internal static int g_nFilterCoef;
+    internal static bool g_bUseAlt;
+    internal static bool g_bMRA;
+    internal static bool g_bAutoDownload;
+    private static unsafe AFX_MSGMAP* messageMap;
+    private static unsafe CDataRecordDoc* activeDoc;
+    private static string lastSymbol = "";
+
+    // The frame's menu: a caption with id 0 opens a menu, the others are its commands.
+    private static readonly (string, uint)[] FrameMenu =
+    {
+        ("&File", 0U), ("Parse ASCII", 32785U), ("Update data", 32786U), ("Parse ASCII (posted)", 32792U),
+        ("Update data (posted)", 32793U), ("Exit", 32796U),
+        ("&View", 0U), ("Greeting", 32788U), ("Information", 32789U), ("Toggle frame flag and redraw", 32791U),
+        ("&Analysis", 0U), ("Get started", 32794U), ("Stat tests", 32787U), ("Stat tests (code 2)", 32795U),
+        ("Grinding button 2 (code 22)", 32797U),
+        ("&Download", 0U), ("Intraday data", 32798U), ("Daily data", 32799U), ("Historical data", 32800U),
+        ("Fundamental data", 32801U), ("Auto download", 32790U),
+    };
+
+    [STAThread]
+    internal static unsafe void Main(string[] args)
+    {
+        InitInstance(args);
+        Application.Run((Form)Control.FromHandle(*(IntPtr*)((nint)pMainFrame + 32)));
+    }
+
+    /// <summary>
+    /// The application object, the analysis buffers, the maximised frame with its menu and forms, the data
+    /// file named on the command line, and the Greeting form.
+    /// </summary>
+    internal static unsafe void InitInstance(string[] args)
+    {
+        *(CWinApp**)((nint)AfxGetModuleState() + 4) = (CWinApp*)@new((uint)sizeof(CWinApp));
+        pManagement = (CManagement*)@new(3437640U);
+        pCalcFilter = (CCalcFilter*)@new((uint)sizeof(CCalcFilter));
+        yr();
+        CMainFrame* j = (CMainFrame*)@new((uint)sizeof(CMainFrame));
+        pMainFrame = j;
+        aej((bj*)((nint)j + 1560));
+        aen((bn*)((nint)j + 1564));
+        aep((bo*)((nint)j + 1568));
+        aet((bp*)((nint)j + 1572));
+        aex((bq*)((nint)j + 1576));
+        afb((br*)((nint)j + 1580));
+        afe((bs*)((nint)j + 1584));
+        afi((bt*)((nint)j + 1588));
+        afm((bu*)((nint)j + 1592));
+        afq((bv*)((nint)j + 1596));
+        afu((bw*)((nint)j + 1600));
+        afy((bx*)((nint)j + 1604));
+        agc((bz*)((nint)j + 1608));
+        agf((ca*)((nint)j + 1612));
+        agq((cc*)((nint)j + 1620));
+        tagCREATESTRUCTW cs = default;
+        zu(j, &cs);
+        LoadFrame((CFrameWnd*)j, &cs, zm(j), "DorreRia", FrameMenu);
+        aaf(j);
+        zx(j);
+        if (args.Length > 0)
+        {
+            OpenDataFile(j, args[0]);
+        }
+        abv(j);
+    }
+
+    /// <summary>
+    /// Releases the analysis buffers at exit (registered by yr).
+    /// </summary>
+    internal static unsafe void ys()
+    {
+        delete(pManagement);
+        delete(pCalcFilter);
+    }
+
+    private static unsafe AFX_MSGMAP_ENTRY* On(AFX_MSGMAP_ENTRY* e, uint nMessage, uint nID, uint nLastID, int nSig, void* pfn)
+    {
+        e->nMessage = nMessage;
+        e->nID = nID;
+        e->nLastID = nLastID;
+        e->nSig = nSig;
+        e->pfn = pfn;
+        return e + 1;
+    }
+
+    private static unsafe AFX_MSGMAP_ENTRY* On(AFX_MSGMAP_ENTRY* e, uint nID, delegate*<CMainFrame*, void> pfn)
+    {
+        return On(e, 273U, nID, nID, AfxSig_vv, pfn);
+    }
+
+    /// <summary>
+    /// The frame's message map: its commands, the filter report (1084), the timer and the mouse downs.
+    /// </summary>
+    internal static unsafe AFX_MSGMAP* zn()
+    {
+        if (messageMap != null)
+        {
+            return messageMap;
+        }
+        AFX_MSGMAP_ENTRY* e = (AFX_MSGMAP_ENTRY*)@new(20U * (uint)sizeof(AFX_MSGMAP_ENTRY));
+        messageMap = (AFX_MSGMAP*)@new((uint)sizeof(AFX_MSGMAP));
+        messageMap->lpEntries = e;
+        e = On(e, 32785U, &aax);
+        e = On(e, 32786U, &aay);
+        e = On(e, 32787U, &abe);
+        e = On(e, 32788U, &abv);
+        e = On(e, 32789U, &abx);
+        e = On(e, 32790U, &adi);
+        e = On(e, 32791U, &adt);
+        e = On(e, 32792U, &adr);
+        e = On(e, 32793U, &ads);
+        e = On(e, 32794U, &aec);
+        e = On(e, 32795U, &aed);
+        e = On(e, 32796U, &aee);
+        e = On(e, 32797U, &aan);
+        e = On(e, 273U, 32798U, 32801U, AfxSig_vw, (delegate*<CMainFrame*, uint, void>)&OnDownloadForm);
+        e = On(e, 1084U, 0U, 0U, AfxSig_lwl, (delegate*<CMainFrame*, uint, int, nint>)&OnFilterDone);
+        e = On(e, 275U, 0U, 0U, AfxSig_vw, (delegate*<CMainFrame*, uint, void>)&OnTimer);
+        e = On(e, 513U, 0U, 0U, AfxSig_vwp, (delegate*<CMainFrame*, uint, CPoint, void>)&adw);
+        On(e, 516U, 0U, 0U, AfxSig_vwp, (delegate*<CMainFrame*, uint, CPoint, void>)&adx);
+        return messageMap;
+    }
+
+    /// <summary>
+    /// The frame's one button handler: every form event arrives here with its code.
+    /// </summary>
+    internal static unsafe void aal(CMainFrame* j, int nCode)
+    {
+        switch (nCode)
+        {
+            case 0:
+                aem((bj*)((nint)j + 1560)).Hide();
+                break;
+            case 1:
+                abw(j);
+                break;
+            case 2:
+            case 5:
+                abe(j);
+                break;
+            case 3:
+                PostMessageW(*(HWND__**)((nint)j + 32), 16U, 0U, 0);
+                break;
+            case 4:
+                aaw(j, false);
+                break;
+            case 6:
+                DispReport(j);
+                break;
+            case 7:
+                FilterReport(j);
+                break;
+            case 11: case 12: case 13: case 14: case 15: case 16: case 17: case 18:
+            case 31: case 32: case 33: case 34: case 35: case 36: case 37: case 38:
+            case 53: case 55: case 57: case 59: case 61: case 63: case 65:
+                aem((bj*)((nint)j + 1560)).Show();
+                break;
+            case 51:
+                {
+                    CalcFilters.ChoiceFilterForm chooser = afh((bs*)((nint)j + 1584));
+                    g_nFilterTyp = chooser.comboBox1.SelectedIndex;
+                    g_nFilterCoef = (int)chooser.numericUpDown1.Value;
+                    g_bUseAlt = chooser.checkBox1.Checked;
+                    chooser.Close();
+                    ack(j, g_nFilterTyp, chooser.checkBox2.Checked);
+                    break;
+                }
+            case 52:
+                afh((bs*)((nint)j + 1584)).Close();
+                break;
+            case 54:
+                adi(j);
+                break;
+            case 56:
+                OpenDataFile(j, afp((bu*)((nint)j + 1592)).textBox1.Text);
+                break;
+            case 58:
+            case 60:
+            case 62:
+            case 64:
+                {
+                    int k = (nCode - 58) / 2;
+                    DownloadQuotes(j, new[] { "daily", "intraday", "historical", "fundamental" }[k], DownloadFormAt(j, new[] { 1600, 1596, 1604, 1608 }[k]).textBox1.Text.Trim());
+                    break;
+                }
+        }
+    }
+
+    internal static unsafe void abw(CMainFrame* j)
+    {
+        aew((bp*)((nint)j + 1572)).Show();
+    }
+
+    internal static unsafe void aae(CMainFrame* j)
+    {
+        InvalidateRect(*(HWND__**)((nint)j + 32), null, 1);
+    }
+
+    internal static unsafe CDataRecordDoc* aaz(CMainFrame* j)
+    {
+        return activeDoc;
+    }
+
+    /// <summary>
+    /// Applies g_bAutoDownload: the frame's timer and the auto-download form run while it is on.
+    /// </summary>
+    internal static unsafe void adh(CMainFrame* j)
+    {
+        HWND__* hWnd = *(HWND__**)((nint)j + 32);
+        CheckMenuItem(hWnd, 32790U, g_bAutoDownload ? 8U : 0U);
+        if (g_bAutoDownload)
+        {
+            SetTimer(hWnd, 1U, 60000U, null);
+            afl((bt*)((nint)j + 1588)).Show();
+            return;
+        }
+        KillTimer(hWnd, 1U);
+        afl((bt*)((nint)j + 1588)).Hide();
+    }
+
+    [SecurityCritical]
+    internal static unsafe cc* ags(cc* j, CMainFrame.delegate_proxy_type t)
+    {
+        GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
+        gchandle.Target = t;
+        return j;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe CMainFrame.delegate_proxy_type agt(cc* j)
+    {
+        GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
+        return (CMainFrame.delegate_proxy_type)gchandle.Target;
+    }
+
+    private static unsafe DownloadForm DownloadFormAt(CMainFrame* j, int slot)
+    {
+        return (DownloadForm)GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)j + slot))).Target;
+    }
+
+    private static unsafe void OnDownloadForm(CMainFrame* j, uint nID)
+    {
+        DownloadFormAt(j, 1596 + (int)(nID - 32798U) * 4).Show();
+    }
+
+    /// <summary>
+    /// Each tick downloads the last symbol's daily data again.
+    /// </summary>
+    private static unsafe void OnTimer(CMainFrame* j, uint nIDEvent)
+    {
+        if (lastSymbol.Length > 0)
+        {
+            DownloadQuotes(j, "daily", lastSymbol);
+        }
+    }
+
+    private static unsafe nint OnFilterDone(CMainFrame* j, uint wParam, int lParam)
+    {
+        FilterReport(j);
+        return 0;
+    }
+
+    /// <summary>
+    /// Shows a report in the Information form.
+    /// </summary>
+    private static unsafe void Report(CMainFrame* j, string text)
+    {
+        InformatForm form = afa((bq*)((nint)j + 1576));
+        form.textBox1.Text = text;
+        form.Show();
+    }
+
+    private static unsafe void DispReport(CMainFrame* j)
+    {
+        CDataRecordDoc* doc = aaz(j);
+        if (doc == null)
+        {
+            Report(j, "No data file is open.");
+        }
+        else if (*(int*)((nint)doc + 61896) < 128)
+        {
+            Report(j, $"The data file holds {*(int*)((nint)doc + 61896)} records: fewer than 128 are not loaded.");
+        }
+        else
+        {
+            Report(j, string.Format(CultureInfo.InvariantCulture, "Records used: {0}\r\nMean change: {1:G6}\r\nMean absolute change: {2:G6}",
+                *(int*)((nint)j + 1556), *(double*)((nint)pManagement + 384), *(double*)((nint)pManagement + 392)));
+        }
+    }
+
+    private static unsafe void FilterReport(CMainFrame* j)
+    {
+        int count = *(int*)pCalcFilter;
+        Report(j, count == 0 ? "Nothing to filter: no data is loaded, or too few days for the coefficient." :
+            string.Format(CultureInfo.InvariantCulture, "Filtered values: {0}\r\nLast value: {1:G6}", count, *(double*)((nint)pCalcFilter + 8 + (count - 1) * 8)));
+    }
+
+    /// <summary>
+    /// Reads an ASCII data file, one StockInfo10 record a line, into a new document that replaces the
+    /// active one, and loads it with zw.
+    /// </summary>
+    internal static unsafe void OpenDataFile(CMainFrame* j, string path)
+    {
+        string[] lines;
+        try
+        {
+            lines = File.ReadAllLines(path);
+        }
+        catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is ArgumentException || e is NotSupportedException)
+        {
+            Report(j, $"Cannot read {path}: {e.Message}");
+            return;
+        }
+        CDataRecordDoc* doc = (CDataRecordDoc*)@new((uint)sizeof(CDataRecordDoc));
+        abb(doc, 0U);
+        for (int n = 0; n < lines.Length; n++)
+        {
+            string[] values = lines[n].Split(new[] { ' ', '\t', ',' }, StringSplitOptions.RemoveEmptyEntries);
+            if (values.Length == 0)
+            {
+                continue;
+            }
+            StockInfo10* p = (StockInfo10*)@new((uint)sizeof(StockInfo10));
+            AddTail((CPtrList*)((nint)doc + 61884), p);
+            bool ok = int.TryParse(values[0], NumberStyles.Integer, CultureInfo.InvariantCulture, out *(int*)p);
+            for (int k = 1; ok && k < values.Length && k < 116; k++)
+            {
+                ok = float.TryParse(values[k], NumberStyles.Float, CultureInfo.InvariantCulture, out *(float*)((nint)p + k * 4));
+            }
+            if (!ok)
+            {
+                Report(j, $"{path}, line {n + 1}: not numbers.");
+                CloseDoc(doc);
+                return;
+            }
+        }
+        CloseDoc(activeDoc);
+        activeDoc = doc;
+        zw(j, doc);
+    }
+
+    private static unsafe void CloseDoc(CDataRecordDoc* doc)
+    {
+        if (doc == null)
+        {
+            return;
+        }
+        for (CPtrList.CNode* node = *(CPtrList.CNode**)((nint)doc + 61888); node != null; node = node->pNext)
+        {
+            delete(node->data);
+        }
+        apn((CPtrList*)((nint)doc + 61884));
+        delete(doc);
+    }
+
+    /// <summary>
+    /// Fetches string.Format(QuoteUrl, kind, symbol) into the data folder and opens it as a data file.
+    /// </summary>
+    private static unsafe void DownloadQuotes(CMainFrame* j, string kind, string symbol)
+    {
+        if (symbol.Length == 0)
+        {
+            Report(j, "Enter a symbol to download.");
+            return;
+        }
+        string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
+        string file = Path.Combine(folder, kind + "_" + symbol + ".txt");
+        string url = string.Format(ConfigurationManager.OpenExeConfiguration(typeof(Module1).Assembly.Location).AppSettings.Settings["QuoteUrl"].Value, kind, Uri.EscapeDataString(symbol));
+        try
+        {
+            Directory.CreateDirectory(folder);
+            using (WebClient client = new WebClient())
+            {
+                client.DownloadFile(url, file);
+            }
+        }
+        catch (WebException e)
+        {
+            Report(j, $"Download of {url} failed: {e.Message}");
+            return;
+        }
+        lastSymbol = symbol;
+        OpenDataFile(j, file);
+    }
+}

@@ -1,0 +1,132 @@
+// Stand-in for the C runtime and C++ library that the native code links: operator new and delete on a heap
+// in the low 4 GB (the code keeps some addresses in 32-bit ints), memmove, _atexit_m, free (aqn), the
+// std::string internals (std.bg, ago, agp) and the msclr delegate map (cb).
+using System;
+using System.Runtime.InteropServices;
+
+namespace std
+{
+    internal struct bg { }
+}
+
+namespace msclr.delegate_map.@internal
+{
+    internal struct cb { }
+}
+
+namespace DorreRia
+{
+    internal partial class Module1
+    {
+        [DllImport("libc")]
+        private static extern unsafe void* mmap(void* addr, nuint length, int prot, int flags, int fd, nint offset);
+
+        [DllImport("libc")]
+        private static extern unsafe int munmap(void* addr, nuint length);
+
+        /// <summary>
+        /// operator new: a zero-filled block below 2 GB (MAP_32BIT), its length kept in the 16 bytes before it.
+        /// </summary>
+        internal static unsafe void* @new(uint size)
+        {
+            nuint length = (nuint)size + 16;
+            byte* block = (byte*)mmap((void*)0x10000000, length, 3, 0x62, -1, 0);
+            if ((nint)block == -1)
+            {
+                AfxThrowMemoryException();
+            }
+            *(nuint*)block = length;
+            return block + 16;
+        }
+
+        internal static unsafe void delete(void* p)
+        {
+            if (p != null)
+            {
+                munmap((byte*)p - 16, *(nuint*)((byte*)p - 16));
+            }
+        }
+
+        internal static unsafe void memmove(void* dst, void* src, uint count)
+        {
+            Buffer.MemoryCopy(src, dst, count, count);
+        }
+
+        internal static unsafe int _atexit_m(delegate*<void> func)
+        {
+            nint f = (nint)func;
+            AppDomain.CurrentDomain.ProcessExit += (sender, e) => ((delegate*<void>)f)();
+            return 0;
+        }
+
+        /// <summary>
+        /// free, with the address in an int.
+        /// </summary>
+        internal static unsafe void aqn(int p)
+        {
+            delete((void*)(uint)p);
+        }
+
+        /// <summary>
+        /// The characters of a std::string: inline up to 15, else at the address at offset 0.
+        /// </summary>
+        private static unsafe sbyte* StringChars(std.bg* s)
+        {
+            return *(uint*)((nint)s + 20) < 16U ? (sbyte*)s : (sbyte*)*(uint*)s;
+        }
+
+        /// <summary>
+        /// _Tidy: frees a heap buffer when built, keeping its first newSize characters inline.
+        /// </summary>
+        internal static unsafe void agp(std.bg* j, bool built, uint newSize)
+        {
+            if (built && *(uint*)((nint)j + 20) >= 16U)
+            {
+                sbyte* heap = (sbyte*)*(uint*)j;
+                if (newSize > 0U)
+                {
+                    memmove(j, heap, newSize);
+                }
+                delete(heap);
+            }
+            *(int*)((nint)j + 20) = 15;
+            *(uint*)((nint)j + 16) = newSize;
+            *((sbyte*)j + newSize) = 0;
+        }
+
+        /// <summary>
+        /// assign(ptr, count).
+        /// </summary>
+        internal static unsafe std.bg* ago(std.bg* j, sbyte* ptr, uint count)
+        {
+            if (count > *(uint*)((nint)j + 20))
+            {
+                sbyte* heap = (sbyte*)@new(count + 1U);
+                memmove(heap, ptr, count);
+                agp(j, true, 0U);
+                *(uint*)j = (uint)(nint)heap;
+                *(uint*)((nint)j + 20) = count;
+            }
+            else
+            {
+                memmove(StringChars(j), ptr, count);
+            }
+            *(uint*)((nint)j + 16) = count;
+            StringChars(j)[count] = 0;
+            return j;
+        }
+
+        /// <summary>
+        /// assign(right, pos, count).
+        /// </summary>
+        internal static unsafe std.bg* ago(std.bg* j, std.bg* right, uint pos, uint count)
+        {
+            uint size = *(uint*)((nint)right + 16);
+            if (pos > size)
+            {
+                throw new ArgumentOutOfRangeException(nameof(pos));
+            }
+            return ago(j, StringChars(right) + pos, Math.Min(count, size - pos));
+        }
+    }
+}

@@ -17,7 +17,7 @@ internal static unsafe class App
 
     private static CMainFrame* Start()
     {
-        Thread thread = new Thread(() => { try { Module1.Main(new string[0]); } catch (Exception e) { System.IO.File.WriteAllText("/tmp/err.txt", e.ToString()); } }) { IsBackground = true };
+        Thread thread = new Thread(() => Module1.Main(new string[0])) { IsBackground = true };
         thread.SetApartmentState(ApartmentState.STA);
         thread.Start();
         WaitFor(() => Module1.pMainFrame != null && *(IntPtr*)((nint)Module1.pMainFrame + 32) != IntPtr.Zero);
@@ -46,8 +46,31 @@ internal static unsafe class App
 
     internal static bool Shown(int offset) => Ui(() => Slot(offset)?.Visible == true);
 
-    internal static void Click(int offset, string text) =>
-        Ui(() => Slot(offset).Controls[0].Controls.OfType<Button>().First(b => b.Text == text).PerformClick());
+    internal static Button Button(int offset, string text) => Slot(offset).Controls[0].Controls.OfType<Button>().First(b => b.Text == text);
+
+    internal static void Click(int offset, string text) => Ui(() => Button(offset, text).PerformClick());
+
+    /// <summary>
+    /// Clicks a button that opens a modal dialog, without waiting for the dialog to close.
+    /// </summary>
+    internal static void ClickModal(int offset, string text) => FrameForm.BeginInvoke(new Action(() => Button(offset, text).PerformClick()));
+
+    internal static void Menu(string text) =>
+        Ui(() => FrameForm.Menu.MenuItems.Cast<MenuItem>().SelectMany(m => m.MenuItems.Cast<MenuItem>()).First(m => m.Text == text).PerformClick());
+
+    /// <summary>
+    /// A data file of count records: the date, a zero, the prices of day i (p + 1, p - 1, p, close p) and
+    /// its price factor.
+    /// </summary>
+    internal static string DataFile(int count, Func<int, double> price, Func<int, double> factor = null)
+    {
+        string path = System.IO.Path.GetTempFileName();
+        System.IO.File.WriteAllLines(path, Enumerable.Range(0, count).Select(i =>
+            FormattableString.Invariant($"{20200101 + i} 0 {price(i) + 1},{price(i) - 1},{price(i)} {price(i)} {factor?.Invoke(i) ?? 1}")));
+        return path;
+    }
+
+    internal static void Open(string path) => Ui(() => Module1.OpenDataFile(Frame, path));
 
     internal static string Info => Ui(() => ((GreetingDlg.InformatForm)Slot(1576)).textBox1.Text);
 }

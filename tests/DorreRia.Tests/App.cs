@@ -48,12 +48,23 @@ internal static unsafe class App
 
     internal static Button Button(int offset, string text) => Slot(offset).Controls[0].Controls.OfType<Button>().First(b => b.Text == text);
 
-    internal static void Click(int offset, string text) => Ui(() => Button(offset, text).PerformClick());
+    /// <summary>
+    /// Clicks a button of a form that is shown, as a user can.
+    /// </summary>
+    internal static void Click(int offset, string text)
+    {
+        Assert.True(Shown(offset));
+        Ui(() => Button(offset, text).PerformClick());
+    }
 
     /// <summary>
     /// Clicks a button that opens a modal dialog, without waiting for the dialog to close.
     /// </summary>
-    internal static void ClickModal(int offset, string text) => FrameForm.BeginInvoke(new Action(() => Button(offset, text).PerformClick()));
+    internal static void ClickModal(int offset, string text)
+    {
+        Assert.True(Shown(offset));
+        FrameForm.BeginInvoke(new Action(() => Button(offset, text).PerformClick()));
+    }
 
     internal static void Menu(string text) =>
         Ui(() => FrameForm.Menu.MenuItems.Cast<MenuItem>().SelectMany(m => m.MenuItems.Cast<MenuItem>()).First(m => m.Text == text).PerformClick());

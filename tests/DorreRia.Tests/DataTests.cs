@@ -18,10 +18,12 @@ public unsafe class DataTests
         App.Menu("Parse ASCII");
         App.Ui(() => ((DownloadDlg.ParseASCIIForm)App.Slot(1592)).textBox1.Text = App.DataFile(300, price));
         App.Click(1592, "Parse");
+        App.Menu("Information");
         App.Click(1576, "Disp");
         Assert.Equal(string.Format(CultureInfo.InvariantCulture, "Records used: 300\r\nMean change: {0:G6}\r\nMean absolute change: {1:G6}",
             changes.Sum() / 299, changes.Sum(c => 2 * Math.Abs(c)) / 299), App.Info);
 
+        App.Menu("Greeting");
         App.ClickModal(1568, "Stat tests");
         App.WaitFor(() => App.Shown(1584));
         Assert.Equal("Choose a statistics test", App.Ui(() => App.Slot(1584).Text));
@@ -35,6 +37,7 @@ public unsafe class DataTests
         App.Open(App.DataFile(200, i => 50));
         App.Open(App.DataFile(127, i => 50));
         Assert.Equal(200, Used);
+        App.Menu("Information");
         App.Click(1576, "Disp");
         Assert.Equal("The data file holds 127 records: fewer than 128 are not loaded.", App.Info);
         App.Open(App.DataFile(128, i => 50));

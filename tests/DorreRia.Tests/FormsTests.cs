@@ -5,6 +5,7 @@ public unsafe class FormsTests
     [Fact]
     public void ButtonsAndMenuReachTheirFormsThroughTheFrame()
     {
+        App.Menu("Greeting");
         App.Click(1568, "Get started");
         Assert.True(App.Shown(1572));
         App.Click(1568, "Help 3");

@@ -12,7 +12,7 @@ internal class DlgForm : Form
     internal DlgForm(string text)
     {
         Text = text;
-        ClientSize = new Size(300, 330);
+        ClientSize = new Size(440, 380);
         Controls.Add(panel);
     }
 

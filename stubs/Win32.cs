@@ -58,6 +58,12 @@ namespace DorreRia
             return null;
         }
 
+        internal static unsafe int ShowWindow(HWND__* hWnd, int nCmdShow)
+        {
+            Control.FromHandle((IntPtr)hWnd).Visible = nCmdShow != 0;
+            return 1;
+        }
+
         internal static unsafe nuint SetTimer(HWND__* hWnd, uint nIDEvent, uint uElapse, void* lpTimerFunc)
         {
             FrameWindow frame = FrameOf(hWnd);

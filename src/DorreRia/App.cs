@@ -76,6 +76,7 @@ internal partial class Module1
         LoadFrame((CFrameWnd*)j, &cs, zm(j), "DorreRia", FrameMenu);
         aaf(j);
         zx(j);
+        ShowWindow(*(HWND__**)((nint)j + 32), 3);
         if (args.Length > 0)
         {
             OpenDataFile(j, args[0]);
@@ -280,13 +281,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Shows a report in the Information form.
+    /// Shows a report in the Information form, in front.
     /// </summary>
     private static unsafe void Report(CMainFrame* j, string text)
     {
         InformatForm form = afa((bq*)((nint)j + 1576));
         form.textBox1.Text = text;
         form.Show();
+        form.BringToFront();
     }
 
     private static unsafe void DispReport(CMainFrame* j)

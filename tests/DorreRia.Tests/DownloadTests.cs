@@ -69,7 +69,10 @@ public unsafe class DownloadTests
         }
         finally
         {
-            server.Kill();
+            if (!server.HasExited)
+            {
+                server.Kill();
+            }
         }
     }
 }

@@ -166,6 +166,7 @@ namespace DorreRia
             FrameWindow frame = new FrameWindow(j, map, title, menu);
             if ((*(int*)((nint)cs + 32) & 0x01000000) != 0)
             {
+                // WS_MAXIMIZE: the bounds fill the screen also where no window manager maximises it.
                 frame.StartPosition = FormStartPosition.Manual;
                 frame.Bounds = Screen.PrimaryScreen.WorkingArea;
                 frame.WindowState = FormWindowState.Maximized;

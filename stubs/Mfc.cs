@@ -164,7 +164,7 @@ namespace DorreRia
         internal static unsafe void LoadFrame(CFrameWnd* j, tagCREATESTRUCTW* cs, AFX_MSGMAP* map, string title, (string, uint)[] menu)
         {
             FrameWindow frame = new FrameWindow(j, map, title, menu);
-            if ((*(int*)((nint)cs + 32) & 0x01000000) != 0)
+            if ((cs->style & 0x01000000) != 0)
             {
                 // WS_MAXIMIZE: the bounds fill the screen also where no window manager maximises it.
                 frame.StartPosition = FormStartPosition.Manual;

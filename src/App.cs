@@ -56,21 +56,21 @@ internal partial class Module1
         yr();
         CMainFrame* j = (CMainFrame*)@new((uint)sizeof(CMainFrame));
         pMainFrame = j;
-        aej((bj*)((nint)j + 1560));
+        aej((gcroot<XPlainDlg.XPlainForm00>*)((nint)j + 1560));
         aen((bn*)((nint)j + 1564));
-        aep((bo*)((nint)j + 1568));
-        aet((bp*)((nint)j + 1572));
-        aex((bq*)((nint)j + 1576));
-        afb((br*)((nint)j + 1580));
-        afe((bs*)((nint)j + 1584));
-        afi((bt*)((nint)j + 1588));
-        afm((bu*)((nint)j + 1592));
-        afq((bv*)((nint)j + 1596));
-        afu((bw*)((nint)j + 1600));
-        afy((bx*)((nint)j + 1604));
-        agc((bz*)((nint)j + 1608));
-        agf((ca*)((nint)j + 1612));
-        agq((cc*)((nint)j + 1620));
+        aep((gcroot<GreetingDlg.GreetingForm>*)((nint)j + 1568));
+        aet((gcroot<GreetingDlg.GrindingForm>*)((nint)j + 1572));
+        aex((gcroot<GreetingDlg.InformatForm>*)((nint)j + 1576));
+        afb((gcroot<CalcFilters.Test0>*)((nint)j + 1580));
+        afe((gcroot<CalcFilters.ChoiceFilterForm>*)((nint)j + 1584));
+        afi((gcroot<DownloadDlg.AutoDownLoadForm>*)((nint)j + 1588));
+        afm((gcroot<DownloadDlg.ParseASCIIForm>*)((nint)j + 1592));
+        afq((gcroot<DownloadDlg.DownloadInDayDataForm>*)((nint)j + 1596));
+        afu((gcroot<DownloadDlg.DownloadDailyDataForm>*)((nint)j + 1600));
+        afy((gcroot<DownloadDlg.DownloadHistlDataForm>*)((nint)j + 1604));
+        agc((gcroot<DownloadDlg.DownloadFundlDataForm>*)((nint)j + 1608));
+        agf((gcroot<DownloadDlg.UpdateDataForm>*)((nint)j + 1612));
+        agq((gcroot<CMainFrame.delegate_proxy_type>*)((nint)j + 1620));
         tagCREATESTRUCTW cs = default;
         zu(j, &cs);
         LoadFrame((CFrameWnd*)j, &cs, zm(j), "DorreRia", FrameMenu);
@@ -149,7 +149,7 @@ internal partial class Module1
         switch (nCode)
         {
             case 0:
-                aem((bj*)((nint)j + 1560)).Hide();
+                aem((gcroot<XPlainDlg.XPlainForm00>*)((nint)j + 1560)).Hide();
                 break;
             case 1:
                 abw(j);
@@ -173,11 +173,11 @@ internal partial class Module1
             case 11: case 12: case 13: case 14: case 15: case 16: case 17: case 18:
             case 31: case 32: case 33: case 34: case 35: case 36: case 37: case 38:
             case 53: case 55: case 57: case 59: case 61: case 63: case 65:
-                aem((bj*)((nint)j + 1560)).Show();
+                aem((gcroot<XPlainDlg.XPlainForm00>*)((nint)j + 1560)).Show();
                 break;
             case 51:
                 {
-                    CalcFilters.ChoiceFilterForm chooser = afh((bs*)((nint)j + 1584));
+                    CalcFilters.ChoiceFilterForm chooser = afh((gcroot<CalcFilters.ChoiceFilterForm>*)((nint)j + 1584));
                     g_nFilterTyp = chooser.comboBox1.SelectedIndex;
                     g_nFilterCoef = (int)chooser.numericUpDown1.Value;
                     g_bUseAlt = chooser.checkBox1.Checked;
@@ -186,13 +186,13 @@ internal partial class Module1
                     break;
                 }
             case 52:
-                afh((bs*)((nint)j + 1584)).Close();
+                afh((gcroot<CalcFilters.ChoiceFilterForm>*)((nint)j + 1584)).Close();
                 break;
             case 54:
                 adi(j);
                 break;
             case 56:
-                OpenDataFile(j, afp((bu*)((nint)j + 1592)).textBox1.Text);
+                OpenDataFile(j, afp((gcroot<DownloadDlg.ParseASCIIForm>*)((nint)j + 1592)).textBox1.Text);
                 break;
             case 58:
             case 60:
@@ -208,7 +208,7 @@ internal partial class Module1
 
     internal static unsafe void abw(CMainFrame* j)
     {
-        aew((bp*)((nint)j + 1572)).Show();
+        aew((gcroot<GreetingDlg.GrindingForm>*)((nint)j + 1572)).Show();
     }
 
     internal static unsafe void aae(CMainFrame* j)
@@ -231,15 +231,15 @@ internal partial class Module1
         if (g_bAutoDownload)
         {
             SetTimer(hWnd, 1U, 60000U, null);
-            afl((bt*)((nint)j + 1588)).Show();
+            afl((gcroot<DownloadDlg.AutoDownLoadForm>*)((nint)j + 1588)).Show();
             return;
         }
         KillTimer(hWnd, 1U);
-        afl((bt*)((nint)j + 1588)).Hide();
+        afl((gcroot<DownloadDlg.AutoDownLoadForm>*)((nint)j + 1588)).Hide();
     }
 
     [SecurityCritical]
-    internal static unsafe cc* ags(cc* j, CMainFrame.delegate_proxy_type t)
+    internal static unsafe gcroot<CMainFrame.delegate_proxy_type>* ags(gcroot<CMainFrame.delegate_proxy_type>* j, CMainFrame.delegate_proxy_type t)
     {
         GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
         gchandle.Target = t;
@@ -247,7 +247,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe CMainFrame.delegate_proxy_type agt(cc* j)
+    internal static unsafe CMainFrame.delegate_proxy_type agt(gcroot<CMainFrame.delegate_proxy_type>* j)
     {
         GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
         return (CMainFrame.delegate_proxy_type)gchandle.Target;
@@ -285,7 +285,7 @@ internal partial class Module1
     /// </summary>
     private static unsafe void Report(CMainFrame* j, string text)
     {
-        InformatForm form = afa((bq*)((nint)j + 1576));
+        InformatForm form = afa((gcroot<GreetingDlg.InformatForm>*)((nint)j + 1576));
         form.textBox1.Text = text;
         form.Show();
         form.BringToFront();

@@ -33,13 +33,13 @@ internal partial class Module1
     /// Bounds-checked element address in a string array. The element count is at offset 8 and the
     /// data pointer at offset 4. Elements are 4 bytes apart, so index 3 resolves to data + 12.
     /// </summary>
-    internal static unsafe ATL.bf* yn(CStringArray* j, int nIndex)
+    internal static unsafe ATL.CStringT* yn(CStringArray* j, int nIndex)
     {
         // Valid indices are 0 to count - 1. A negative index, or one equal to the count, fails the
         // check.
         if (nIndex >= 0 && nIndex < *(int*)((nint)j + 8))
         {
-            return (ATL.bf*)(nIndex * 4 + *(int*)((nint)j + 4));
+            return (ATL.CStringT*)(nIndex * 4 + *(int*)((nint)j + 4));
         }
         // AfxThrowInvalidArgException throws, so the null return after it is never reached by a
         // caller.
@@ -395,72 +395,72 @@ internal partial class Module1
         }
         // Each form is stored in its own slot on the frame, 4 bytes apart, except slot 1580 and
         // slot 1584. Slot 1584 is filled when the filter dialog is shown.
-        ael((bj*)((nint)j + 1560), new XPlainDlg.XPlainForm00());
-        aer((bo*)((nint)j + 1568), new GreetingDlg.GreetingForm());
-        aev((bp*)((nint)j + 1572), new GreetingDlg.GrindingForm());
-        aez((bq*)((nint)j + 1576), new GreetingDlg.InformatForm());
-        afo((bu*)((nint)j + 1592), new DownloadDlg.ParseASCIIForm());
-        afk((bt*)((nint)j + 1588), new DownloadDlg.AutoDownLoadForm());
-        afs((bv*)((nint)j + 1596), new DownloadDlg.DownloadInDayDataForm());
-        afw((bw*)((nint)j + 1600), new DownloadDlg.DownloadDailyDataForm());
-        aga((bx*)((nint)j + 1604), new DownloadDlg.DownloadHistlDataForm());
-        age((bz*)((nint)j + 1608), new DownloadDlg.DownloadFundlDataForm());
-        agh((ca*)((nint)j + 1612), new DownloadDlg.UpdateDataForm());
+        ael((gcroot<XPlainDlg.XPlainForm00>*)((nint)j + 1560), new XPlainDlg.XPlainForm00());
+        aer((gcroot<GreetingDlg.GreetingForm>*)((nint)j + 1568), new GreetingDlg.GreetingForm());
+        aev((gcroot<GreetingDlg.GrindingForm>*)((nint)j + 1572), new GreetingDlg.GrindingForm());
+        aez((gcroot<GreetingDlg.InformatForm>*)((nint)j + 1576), new GreetingDlg.InformatForm());
+        afo((gcroot<DownloadDlg.ParseASCIIForm>*)((nint)j + 1592), new DownloadDlg.ParseASCIIForm());
+        afk((gcroot<DownloadDlg.AutoDownLoadForm>*)((nint)j + 1588), new DownloadDlg.AutoDownLoadForm());
+        afs((gcroot<DownloadDlg.DownloadInDayDataForm>*)((nint)j + 1596), new DownloadDlg.DownloadInDayDataForm());
+        afw((gcroot<DownloadDlg.DownloadDailyDataForm>*)((nint)j + 1600), new DownloadDlg.DownloadDailyDataForm());
+        aga((gcroot<DownloadDlg.DownloadHistlDataForm>*)((nint)j + 1604), new DownloadDlg.DownloadHistlDataForm());
+        age((gcroot<DownloadDlg.DownloadFundlDataForm>*)((nint)j + 1608), new DownloadDlg.DownloadFundlDataForm());
+        agh((gcroot<DownloadDlg.UpdateDataForm>*)((nint)j + 1612), new DownloadDlg.UpdateDataForm());
         // Only the ASCII parsing, auto-download and update forms are reparented to the frame
         // window. The others stay top-level.
-        IntPtr handle = afp((bu*)((nint)j + 1592)).Handle;
+        IntPtr handle = afp((gcroot<DownloadDlg.ParseASCIIForm>*)((nint)j + 1592)).Handle;
         SetParent((HWND__*)handle.ToPointer(), parentWindow);
-        handle = afl((bt*)((nint)j + 1588)).Handle;
+        handle = afl((gcroot<DownloadDlg.AutoDownLoadForm>*)((nint)j + 1588)).Handle;
         SetParent((HWND__*)handle.ToPointer(), parentWindow);
-        handle = agi((ca*)((nint)j + 1612)).Handle;
+        handle = agi((gcroot<DownloadDlg.UpdateDataForm>*)((nint)j + 1612)).Handle;
         SetParent((HWND__*)handle.ToPointer(), parentWindow);
         // Most events below are static members of the form classes. Each call to this method adds
         // another subscription, so a handler would run once for every time it was attached.
-        aem((bj*)((nint)j + 1560)).button1.Click += agk((cb*)((nint)j + 1616), j).OnClick00;
-        GreetingForm.ClickEventGetStartd += agk((cb*)((nint)j + 1616), j).OnClick01;
-        GreetingForm.ClickEventStatTests += agk((cb*)((nint)j + 1616), j).OnClick02;
-        GrindingForm.ClickEventExit += agk((cb*)((nint)j + 1616), j).OnClick03;
-        GrindingForm.ClickEventLPFilters += agk((cb*)((nint)j + 1616), j).OnClick04;
-        GrindingForm.ClickEventStatTests += agk((cb*)((nint)j + 1616), j).OnClick05;
-        InformatForm.ClickEventDisp += agk((cb*)((nint)j + 1616), j).OnClick06;
-        InformatForm.ClickEventView += agk((cb*)((nint)j + 1616), j).OnClick07;
-        GreetingForm.HelpEvent1 += agk((cb*)((nint)j + 1616), j).OnClick11;
-        GreetingForm.HelpEvent2 += agk((cb*)((nint)j + 1616), j).OnClick12;
-        GreetingForm.HelpEvent3 += agk((cb*)((nint)j + 1616), j).OnClick13;
-        GreetingForm.HelpEvent4 += agk((cb*)((nint)j + 1616), j).OnClick14;
-        GreetingForm.HelpEvent5 += agk((cb*)((nint)j + 1616), j).OnClick15;
-        GreetingForm.HelpEvent6 += agk((cb*)((nint)j + 1616), j).OnClick16;
-        GreetingForm.HelpEvent7 += agk((cb*)((nint)j + 1616), j).OnClick17;
-        GreetingForm.HelpEvent8 += agk((cb*)((nint)j + 1616), j).OnClick18;
-        GrindingForm.ButtonEvent0 += agk((cb*)((nint)j + 1616), j).OnClick20;
-        GrindingForm.ButtonEvent1 += agk((cb*)((nint)j + 1616), j).OnClick21;
-        GrindingForm.ButtonEvent2 += agk((cb*)((nint)j + 1616), j).OnClick22;
-        GrindingForm.ButtonEvent3 += agk((cb*)((nint)j + 1616), j).OnClick23;
-        GrindingForm.ButtonEvent4 += agk((cb*)((nint)j + 1616), j).OnClick24;
-        GrindingForm.ButtonEvent5 += agk((cb*)((nint)j + 1616), j).OnClick25;
-        GrindingForm.ButtonEvent6 += agk((cb*)((nint)j + 1616), j).OnClick26;
-        GrindingForm.ButtonEvent7 += agk((cb*)((nint)j + 1616), j).OnClick27;
-        GrindingForm.ButtonEvent8 += agk((cb*)((nint)j + 1616), j).OnClick28;
-        InformatForm.HelpEvent1 += agk((cb*)((nint)j + 1616), j).OnClick31;
-        InformatForm.HelpEvent2 += agk((cb*)((nint)j + 1616), j).OnClick32;
-        InformatForm.HelpEvent3 += agk((cb*)((nint)j + 1616), j).OnClick33;
-        InformatForm.HelpEvent4 += agk((cb*)((nint)j + 1616), j).OnClick34;
-        InformatForm.HelpEvent5 += agk((cb*)((nint)j + 1616), j).OnClick35;
-        InformatForm.HelpEvent6 += agk((cb*)((nint)j + 1616), j).OnClick36;
-        InformatForm.HelpEvent7 += agk((cb*)((nint)j + 1616), j).OnClick37;
-        InformatForm.HelpEvent8 += agk((cb*)((nint)j + 1616), j).OnClick38;
-        AutoDownLoadForm.ClickEventSetTimer += agk((cb*)((nint)j + 1616), j).OnClick54;
-        AutoDownLoadForm.ClickEventHelpTopics += agk((cb*)((nint)j + 1616), j).OnClick55;
-        ParseASCIIForm.ClickEventParseASCII += agk((cb*)((nint)j + 1616), j).OnClick56;
-        ParseASCIIForm.ClickEventHelpTopics += agk((cb*)((nint)j + 1616), j).OnClick57;
-        DownloadDailyDataForm.ClickEventDownloadData += agk((cb*)((nint)j + 1616), j).OnClick58;
-        DownloadDailyDataForm.ClickEventHelpTopics += agk((cb*)((nint)j + 1616), j).OnClick59;
-        DownloadInDayDataForm.ClickEventDownloadData += agk((cb*)((nint)j + 1616), j).OnClick60;
-        DownloadInDayDataForm.ClickEventHelpTopics += agk((cb*)((nint)j + 1616), j).OnClick61;
-        DownloadHistlDataForm.ClickEventDownloadData += agk((cb*)((nint)j + 1616), j).OnClick62;
-        DownloadHistlDataForm.ClickEventHelpTopics += agk((cb*)((nint)j + 1616), j).OnClick63;
-        DownloadFundlDataForm.ClickEventDownloadData += agk((cb*)((nint)j + 1616), j).OnClick64;
-        DownloadFundlDataForm.ClickEventHelpTopics += agk((cb*)((nint)j + 1616), j).OnClick65;
+        aem((gcroot<XPlainDlg.XPlainForm00>*)((nint)j + 1560)).button1.Click += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick00;
+        GreetingForm.ClickEventGetStartd += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick01;
+        GreetingForm.ClickEventStatTests += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick02;
+        GrindingForm.ClickEventExit += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick03;
+        GrindingForm.ClickEventLPFilters += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick04;
+        GrindingForm.ClickEventStatTests += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick05;
+        InformatForm.ClickEventDisp += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick06;
+        InformatForm.ClickEventView += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick07;
+        GreetingForm.HelpEvent1 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick11;
+        GreetingForm.HelpEvent2 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick12;
+        GreetingForm.HelpEvent3 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick13;
+        GreetingForm.HelpEvent4 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick14;
+        GreetingForm.HelpEvent5 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick15;
+        GreetingForm.HelpEvent6 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick16;
+        GreetingForm.HelpEvent7 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick17;
+        GreetingForm.HelpEvent8 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick18;
+        GrindingForm.ButtonEvent0 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick20;
+        GrindingForm.ButtonEvent1 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick21;
+        GrindingForm.ButtonEvent2 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick22;
+        GrindingForm.ButtonEvent3 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick23;
+        GrindingForm.ButtonEvent4 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick24;
+        GrindingForm.ButtonEvent5 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick25;
+        GrindingForm.ButtonEvent6 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick26;
+        GrindingForm.ButtonEvent7 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick27;
+        GrindingForm.ButtonEvent8 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick28;
+        InformatForm.HelpEvent1 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick31;
+        InformatForm.HelpEvent2 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick32;
+        InformatForm.HelpEvent3 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick33;
+        InformatForm.HelpEvent4 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick34;
+        InformatForm.HelpEvent5 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick35;
+        InformatForm.HelpEvent6 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick36;
+        InformatForm.HelpEvent7 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick37;
+        InformatForm.HelpEvent8 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick38;
+        AutoDownLoadForm.ClickEventSetTimer += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick54;
+        AutoDownLoadForm.ClickEventHelpTopics += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick55;
+        ParseASCIIForm.ClickEventParseASCII += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick56;
+        ParseASCIIForm.ClickEventHelpTopics += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick57;
+        DownloadDailyDataForm.ClickEventDownloadData += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick58;
+        DownloadDailyDataForm.ClickEventHelpTopics += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick59;
+        DownloadInDayDataForm.ClickEventDownloadData += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick60;
+        DownloadInDayDataForm.ClickEventHelpTopics += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick61;
+        DownloadHistlDataForm.ClickEventDownloadData += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick62;
+        DownloadHistlDataForm.ClickEventHelpTopics += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick63;
+        DownloadFundlDataForm.ClickEventDownloadData += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick64;
+        DownloadFundlDataForm.ClickEventHelpTopics += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick65;
     }
 
     /// <summary>
@@ -572,13 +572,13 @@ internal partial class Module1
     internal static unsafe void aaw(CMainFrame* j, [MarshalAs(UnmanagedType.U1)] bool bIsStatTest)
     {
         // Show Dialog Screen
-        bs* filterForm = (bs*)((nint)j + 1584);
+        gcroot<CalcFilters.ChoiceFilterForm>* filterForm = (gcroot<CalcFilters.ChoiceFilterForm>*)((nint)j + 1584);
         afg(filterForm, new CalcFilters.ChoiceFilterForm());
         // Handlers are attached before ShowDialog, because the dialog blocks until it is dismissed
         // and events raised earlier would have no listener.
-        afh(filterForm).ClickEventSelect += agk((cb*)((nint)j + 1616), j).OnClick51;
-        afh(filterForm).ClickEventCancel += agk((cb*)((nint)j + 1616), j).OnClick52;
-        afh(filterForm).ClickEventHelpTopics += agk((cb*)((nint)j + 1616), j).OnClick53;
+        afh(filterForm).ClickEventSelect += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick51;
+        afh(filterForm).ClickEventCancel += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick52;
+        afh(filterForm).ClickEventHelpTopics += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick53;
         // The mode flag must be set before the dialog is shown, so the form sees it while it is
         // open.
         afh(filterForm).m_bIsStatTest = bIsStatTest;
@@ -590,13 +590,13 @@ internal partial class Module1
     internal static unsafe void aax(CMainFrame* j)
     {
         // Show Dialog Screen
-        afp((bu*)((nint)j + 1592)).Show();
+        afp((gcroot<DownloadDlg.ParseASCIIForm>*)((nint)j + 1592)).Show();
     }
 
     internal static unsafe void aay(CMainFrame* j)
     {
         // Show Dialog Screen
-        agi((ca*)((nint)j + 1612)).Show();
+        agi((gcroot<DownloadDlg.UpdateDataForm>*)((nint)j + 1612)).Show();
     }
 
     /// <summary>

@@ -21,8 +21,8 @@ namespace DorreRia
         internal static unsafe void abq(CWaveletVarianceDlg* j, uint reserved) { aaj((CDialog*)j, 0U); *(int*)((IntPtr)j + 164) = 0; yv((CWnd*)((IntPtr)j + 168), 0U); yv((CWnd*)((IntPtr)j + 284), 0U); yv((CWnd*)((IntPtr)j + 400), 0U); yv((CWnd*)((IntPtr)j + 516), 0U); yv((CWnd*)((IntPtr)j + 632), 0U); yv((CWnd*)((IntPtr)j + 748), 0U); yv((CWnd*)((IntPtr)j + 864), 0U); yv((CWnd*)((IntPtr)j + 980), 0U); *(int*)((IntPtr)j + 1112) = 0; *(int*)((IntPtr)j + 1144) = 0; *(int*)((IntPtr)j + 1176) = 0; *(int*)((IntPtr)j + 1512) = 0; *(int*)((IntPtr)j + 1832) = 0; }
         internal static unsafe void abs(CWaveletSpectrumDlg* j, uint reserved) { aaj((CDialog*)j, 0U); *(int*)((IntPtr)j + 164) = 0; yv((CWnd*)((IntPtr)j + 168), 0U); yv((CWnd*)((IntPtr)j + 284), 0U); yv((CWnd*)((IntPtr)j + 400), 0U); yv((CWnd*)((IntPtr)j + 516), 0U); yv((CWnd*)((IntPtr)j + 632), 0U); yv((CWnd*)((IntPtr)j + 748), 0U); }
         internal static unsafe void abu(CPeriodogramDlg* j, uint reserved) { aaj((CDialog*)j, 0U); *(int*)((IntPtr)j + 164) = 0; yv((CWnd*)((IntPtr)j + 168), 0U); yv((CWnd*)((IntPtr)j + 284), 0U); yv((CWnd*)((IntPtr)j + 400), 0U); yv((CWnd*)((IntPtr)j + 516), 0U); yv((CWnd*)((IntPtr)j + 632), 0U); }
-        internal static unsafe void abv(CMainFrame* j) { aes((bo*)((IntPtr)j + 1568)).Show(); }
-        internal static unsafe void abx(CMainFrame* j) { afa((bq*)((IntPtr)j + 1576)).Show(); }
+        internal static unsafe void abv(CMainFrame* j) { aes((gcroot<GreetingDlg.GreetingForm>*)((IntPtr)j + 1568)).Show(); }
+        internal static unsafe void abx(CMainFrame* j) { afa((gcroot<GreetingDlg.InformatForm>*)((IntPtr)j + 1576)).Show(); }
         internal static unsafe void acc(CCorrelIndicDlg* j, uint reserved) { aaj((CDialog*)j, 0U); *(int*)((IntPtr)j + 148) = 0; yv((CWnd*)((IntPtr)j + 152), 0U); yv((CWnd*)((IntPtr)j + 268), 0U); yv((CWnd*)((IntPtr)j + 384), 0U); yv((CWnd*)((IntPtr)j + 500), 0U); *(int*)((IntPtr)j + 624) = 0; }
         internal static unsafe void ack(CMainFrame* j, int nFilterTyp, [MarshalAs(UnmanagedType.U1)] bool bMRA)
         {
@@ -85,7 +85,7 @@ namespace DorreRia
         internal static unsafe void aed(CMainFrame* j) { aal(pMainFrame, 2); }
         internal static unsafe void aee(CMainFrame* j) { aal(pMainFrame, 3); }
         [SpecialName]
-        internal unsafe static std.bg* aeg(std.bg* j, std.bg* _Right)
+        internal unsafe static std.basic_string* aeg(std.basic_string* j, std.basic_string* _Right)
         {
             *(int*)((IntPtr)j + 16) = 0;
             *(int*)((IntPtr)j + 20) = 0;
@@ -93,7 +93,7 @@ namespace DorreRia
             ago(j, _Right, 0U, uint.MaxValue);
             return j;
         }
-        internal unsafe static std.bg* aeg(std.bg* j, sbyte* _Ptr)
+        internal unsafe static std.basic_string* aeg(std.basic_string* j, sbyte* _Ptr)
         {
             *(int*)((IntPtr)j + 16) = 0;
             *(int*)((IntPtr)j + 20) = 0;
@@ -116,11 +116,11 @@ namespace DorreRia
             ago(j, _Ptr, num);
             return j;
         }
-        internal unsafe static void aeh(std.bg* j)
+        internal unsafe static void aeh(std.basic_string* j)
         {
             agp(j, true, 0U);
         }
-        internal unsafe static std.bg* aei(std.bg* j, std.bg* _Right)
+        internal unsafe static std.basic_string* aei(std.basic_string* j, std.basic_string* _Right)
         {
             if (j != _Right)
             {
@@ -130,14 +130,14 @@ namespace DorreRia
         }
         [SecuritySafeCritical]
         [DebuggerStepThrough]
-        internal unsafe static bj* aej(bj* j)
+        internal unsafe static gcroot<XPlainDlg.XPlainForm00>* aej(gcroot<XPlainDlg.XPlainForm00>* j)
         {
             *(int*)j = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
             return j;
         }
         [DebuggerStepThrough]
         [SecurityCritical]
-        internal unsafe static void aek(bj* j)
+        internal unsafe static void aek(gcroot<XPlainDlg.XPlainForm00>* j)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             gchandle.Free();
@@ -145,14 +145,14 @@ namespace DorreRia
         }
         [DebuggerStepThrough]
         [SecurityCritical]
-        internal unsafe static bj* ael(bj* j, XPlainDlg.XPlainForm00 t)
+        internal unsafe static gcroot<XPlainDlg.XPlainForm00>* ael(gcroot<XPlainDlg.XPlainForm00>* j, XPlainDlg.XPlainForm00 t)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             gchandle.Target = t;
             return j;
         }
         [SecuritySafeCritical]
-        internal unsafe static XPlainDlg.XPlainForm00 aem(bj* j)
+        internal unsafe static XPlainDlg.XPlainForm00 aem(gcroot<XPlainDlg.XPlainForm00>* j)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             return (XPlainDlg.XPlainForm00)gchandle.Target;
@@ -174,14 +174,14 @@ namespace DorreRia
         }
         [SecuritySafeCritical]
         [DebuggerStepThrough]
-        internal unsafe static bo* aep(bo* j)
+        internal unsafe static gcroot<GreetingDlg.GreetingForm>* aep(gcroot<GreetingDlg.GreetingForm>* j)
         {
             *(int*)j = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
             return j;
         }
         [SecurityCritical]
         [DebuggerStepThrough]
-        internal unsafe static void aeq(bo* j)
+        internal unsafe static void aeq(gcroot<GreetingDlg.GreetingForm>* j)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             gchandle.Free();
@@ -189,28 +189,28 @@ namespace DorreRia
         }
         [SecurityCritical]
         [DebuggerStepThrough]
-        internal unsafe static bo* aer(bo* j, GreetingDlg.GreetingForm t)
+        internal unsafe static gcroot<GreetingDlg.GreetingForm>* aer(gcroot<GreetingDlg.GreetingForm>* j, GreetingDlg.GreetingForm t)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             gchandle.Target = t;
             return j;
         }
         [SecuritySafeCritical]
-        internal unsafe static GreetingDlg.GreetingForm aes(bo* j)
+        internal unsafe static GreetingDlg.GreetingForm aes(gcroot<GreetingDlg.GreetingForm>* j)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             return (GreetingDlg.GreetingForm)gchandle.Target;
         }
         [SecuritySafeCritical]
         [DebuggerStepThrough]
-        internal unsafe static bp* aet(bp* j)
+        internal unsafe static gcroot<GreetingDlg.GrindingForm>* aet(gcroot<GreetingDlg.GrindingForm>* j)
         {
             *(int*)j = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
             return j;
         }
         [DebuggerStepThrough]
         [SecurityCritical]
-        internal unsafe static void aeu(bp* j)
+        internal unsafe static void aeu(gcroot<GreetingDlg.GrindingForm>* j)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             gchandle.Free();
@@ -218,28 +218,28 @@ namespace DorreRia
         }
         [SecurityCritical]
         [DebuggerStepThrough]
-        internal unsafe static bp* aev(bp* j, GreetingDlg.GrindingForm t)
+        internal unsafe static gcroot<GreetingDlg.GrindingForm>* aev(gcroot<GreetingDlg.GrindingForm>* j, GreetingDlg.GrindingForm t)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             gchandle.Target = t;
             return j;
         }
         [SecuritySafeCritical]
-        internal unsafe static GreetingDlg.GrindingForm aew(bp* j)
+        internal unsafe static GreetingDlg.GrindingForm aew(gcroot<GreetingDlg.GrindingForm>* j)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             return (GreetingDlg.GrindingForm)gchandle.Target;
         }
         [SecuritySafeCritical]
         [DebuggerStepThrough]
-        internal unsafe static bq* aex(bq* j)
+        internal unsafe static gcroot<GreetingDlg.InformatForm>* aex(gcroot<GreetingDlg.InformatForm>* j)
         {
             *(int*)j = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
             return j;
         }
         [DebuggerStepThrough]
         [SecurityCritical]
-        internal unsafe static void aey(bq* j)
+        internal unsafe static void aey(gcroot<GreetingDlg.InformatForm>* j)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             gchandle.Free();
@@ -247,49 +247,49 @@ namespace DorreRia
         }
         [DebuggerStepThrough]
         [SecurityCritical]
-        internal unsafe static bq* aez(bq* j, GreetingDlg.InformatForm t)
+        internal unsafe static gcroot<GreetingDlg.InformatForm>* aez(gcroot<GreetingDlg.InformatForm>* j, GreetingDlg.InformatForm t)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             gchandle.Target = t;
             return j;
         }
         [SecuritySafeCritical]
-        internal unsafe static GreetingDlg.InformatForm afa(bq* j)
+        internal unsafe static GreetingDlg.InformatForm afa(gcroot<GreetingDlg.InformatForm>* j)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             return (GreetingDlg.InformatForm)gchandle.Target;
         }
         [DebuggerStepThrough]
         [SecuritySafeCritical]
-        internal unsafe static br* afb(br* j)
+        internal unsafe static gcroot<CalcFilters.Test0>* afb(gcroot<CalcFilters.Test0>* j)
         {
             *(int*)j = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
             return j;
         }
         [SecurityCritical]
         [DebuggerStepThrough]
-        internal unsafe static void afc(br* j)
+        internal unsafe static void afc(gcroot<CalcFilters.Test0>* j)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             gchandle.Free();
             *(int*)j = 0;
         }
         [SecuritySafeCritical]
-        internal unsafe static Test0 afd(br* j)
+        internal unsafe static Test0 afd(gcroot<CalcFilters.Test0>* j)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             return (Test0)gchandle.Target;
         }
         [SecuritySafeCritical]
         [DebuggerStepThrough]
-        internal unsafe static bs* afe(bs* j)
+        internal unsafe static gcroot<CalcFilters.ChoiceFilterForm>* afe(gcroot<CalcFilters.ChoiceFilterForm>* j)
         {
             *(int*)j = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
             return j;
         }
         [DebuggerStepThrough]
         [SecurityCritical]
-        internal unsafe static void aff(bs* j)
+        internal unsafe static void aff(gcroot<CalcFilters.ChoiceFilterForm>* j)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             gchandle.Free();
@@ -297,28 +297,28 @@ namespace DorreRia
         }
         [DebuggerStepThrough]
         [SecurityCritical]
-        internal unsafe static bs* afg(bs* j, CalcFilters.ChoiceFilterForm t)
+        internal unsafe static gcroot<CalcFilters.ChoiceFilterForm>* afg(gcroot<CalcFilters.ChoiceFilterForm>* j, CalcFilters.ChoiceFilterForm t)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             gchandle.Target = t;
             return j;
         }
         [SecuritySafeCritical]
-        internal unsafe static CalcFilters.ChoiceFilterForm afh(bs* j)
+        internal unsafe static CalcFilters.ChoiceFilterForm afh(gcroot<CalcFilters.ChoiceFilterForm>* j)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             return (CalcFilters.ChoiceFilterForm)gchandle.Target;
         }
         [DebuggerStepThrough]
         [SecuritySafeCritical]
-        internal unsafe static bt* afi(bt* j)
+        internal unsafe static gcroot<DownloadDlg.AutoDownLoadForm>* afi(gcroot<DownloadDlg.AutoDownLoadForm>* j)
         {
             *(int*)j = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
             return j;
         }
         [DebuggerStepThrough]
         [SecurityCritical]
-        internal unsafe static void afj(bt* j)
+        internal unsafe static void afj(gcroot<DownloadDlg.AutoDownLoadForm>* j)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             gchandle.Free();
@@ -326,28 +326,28 @@ namespace DorreRia
         }
         [SecurityCritical]
         [DebuggerStepThrough]
-        internal unsafe static bt* afk(bt* j, DownloadDlg.AutoDownLoadForm t)
+        internal unsafe static gcroot<DownloadDlg.AutoDownLoadForm>* afk(gcroot<DownloadDlg.AutoDownLoadForm>* j, DownloadDlg.AutoDownLoadForm t)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             gchandle.Target = t;
             return j;
         }
         [SecuritySafeCritical]
-        internal unsafe static DownloadDlg.AutoDownLoadForm afl(bt* j)
+        internal unsafe static DownloadDlg.AutoDownLoadForm afl(gcroot<DownloadDlg.AutoDownLoadForm>* j)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             return (DownloadDlg.AutoDownLoadForm)gchandle.Target;
         }
         [SecuritySafeCritical]
         [DebuggerStepThrough]
-        internal unsafe static bu* afm(bu* j)
+        internal unsafe static gcroot<DownloadDlg.ParseASCIIForm>* afm(gcroot<DownloadDlg.ParseASCIIForm>* j)
         {
             *(int*)j = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
             return j;
         }
         [SecurityCritical]
         [DebuggerStepThrough]
-        internal unsafe static void afn(bu* j)
+        internal unsafe static void afn(gcroot<DownloadDlg.ParseASCIIForm>* j)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             gchandle.Free();
@@ -355,28 +355,28 @@ namespace DorreRia
         }
         [SecurityCritical]
         [DebuggerStepThrough]
-        internal unsafe static bu* afo(bu* j, DownloadDlg.ParseASCIIForm t)
+        internal unsafe static gcroot<DownloadDlg.ParseASCIIForm>* afo(gcroot<DownloadDlg.ParseASCIIForm>* j, DownloadDlg.ParseASCIIForm t)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             gchandle.Target = t;
             return j;
         }
         [SecuritySafeCritical]
-        internal unsafe static DownloadDlg.ParseASCIIForm afp(bu* j)
+        internal unsafe static DownloadDlg.ParseASCIIForm afp(gcroot<DownloadDlg.ParseASCIIForm>* j)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             return (DownloadDlg.ParseASCIIForm)gchandle.Target;
         }
         [SecuritySafeCritical]
         [DebuggerStepThrough]
-        internal unsafe static bv* afq(bv* j)
+        internal unsafe static gcroot<DownloadDlg.DownloadInDayDataForm>* afq(gcroot<DownloadDlg.DownloadInDayDataForm>* j)
         {
             *(int*)j = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
             return j;
         }
         [SecurityCritical]
         [DebuggerStepThrough]
-        internal unsafe static void afr(bv* j)
+        internal unsafe static void afr(gcroot<DownloadDlg.DownloadInDayDataForm>* j)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             gchandle.Free();
@@ -384,28 +384,28 @@ namespace DorreRia
         }
         [DebuggerStepThrough]
         [SecurityCritical]
-        internal unsafe static bv* afs(bv* j, DownloadDlg.DownloadInDayDataForm t)
+        internal unsafe static gcroot<DownloadDlg.DownloadInDayDataForm>* afs(gcroot<DownloadDlg.DownloadInDayDataForm>* j, DownloadDlg.DownloadInDayDataForm t)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             gchandle.Target = t;
             return j;
         }
         [SecuritySafeCritical]
-        internal unsafe static DownloadDlg.DownloadInDayDataForm aft(bv* j)
+        internal unsafe static DownloadDlg.DownloadInDayDataForm aft(gcroot<DownloadDlg.DownloadInDayDataForm>* j)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             return (DownloadDlg.DownloadInDayDataForm)gchandle.Target;
         }
         [SecuritySafeCritical]
         [DebuggerStepThrough]
-        internal unsafe static bw* afu(bw* j)
+        internal unsafe static gcroot<DownloadDlg.DownloadDailyDataForm>* afu(gcroot<DownloadDlg.DownloadDailyDataForm>* j)
         {
             *(int*)j = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
             return j;
         }
         [SecurityCritical]
         [DebuggerStepThrough]
-        internal unsafe static void afv(bw* j)
+        internal unsafe static void afv(gcroot<DownloadDlg.DownloadDailyDataForm>* j)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             gchandle.Free();
@@ -413,28 +413,28 @@ namespace DorreRia
         }
         [SecurityCritical]
         [DebuggerStepThrough]
-        internal unsafe static bw* afw(bw* j, DownloadDlg.DownloadDailyDataForm t)
+        internal unsafe static gcroot<DownloadDlg.DownloadDailyDataForm>* afw(gcroot<DownloadDlg.DownloadDailyDataForm>* j, DownloadDlg.DownloadDailyDataForm t)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             gchandle.Target = t;
             return j;
         }
         [SecuritySafeCritical]
-        internal unsafe static DownloadDlg.DownloadDailyDataForm afx(bw* j)
+        internal unsafe static DownloadDlg.DownloadDailyDataForm afx(gcroot<DownloadDlg.DownloadDailyDataForm>* j)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             return (DownloadDlg.DownloadDailyDataForm)gchandle.Target;
         }
         [DebuggerStepThrough]
         [SecuritySafeCritical]
-        internal unsafe static bx* afy(bx* j)
+        internal unsafe static gcroot<DownloadDlg.DownloadHistlDataForm>* afy(gcroot<DownloadDlg.DownloadHistlDataForm>* j)
         {
             *(int*)j = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
             return j;
         }
         [SecurityCritical]
         [DebuggerStepThrough]
-        internal unsafe static void afz(bx* j)
+        internal unsafe static void afz(gcroot<DownloadDlg.DownloadHistlDataForm>* j)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             gchandle.Free();
@@ -442,28 +442,28 @@ namespace DorreRia
         }
         [DebuggerStepThrough]
         [SecurityCritical]
-        internal unsafe static bx* aga(bx* j, DownloadDlg.DownloadHistlDataForm t)
+        internal unsafe static gcroot<DownloadDlg.DownloadHistlDataForm>* aga(gcroot<DownloadDlg.DownloadHistlDataForm>* j, DownloadDlg.DownloadHistlDataForm t)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             gchandle.Target = t;
             return j;
         }
         [SecuritySafeCritical]
-        internal unsafe static DownloadDlg.DownloadHistlDataForm agb(bx* j)
+        internal unsafe static DownloadDlg.DownloadHistlDataForm agb(gcroot<DownloadDlg.DownloadHistlDataForm>* j)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             return (DownloadDlg.DownloadHistlDataForm)gchandle.Target;
         }
         [SecuritySafeCritical]
         [DebuggerStepThrough]
-        internal unsafe static bz* agc(bz* j)
+        internal unsafe static gcroot<DownloadDlg.DownloadFundlDataForm>* agc(gcroot<DownloadDlg.DownloadFundlDataForm>* j)
         {
             *(int*)j = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
             return j;
         }
         [DebuggerStepThrough]
         [SecurityCritical]
-        internal unsafe static void agd(bz* j)
+        internal unsafe static void agd(gcroot<DownloadDlg.DownloadFundlDataForm>* j)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             gchandle.Free();
@@ -471,7 +471,7 @@ namespace DorreRia
         }
         [SecurityCritical]
         [DebuggerStepThrough]
-        internal unsafe static bz* age(bz* j, DownloadDlg.DownloadFundlDataForm t)
+        internal unsafe static gcroot<DownloadDlg.DownloadFundlDataForm>* age(gcroot<DownloadDlg.DownloadFundlDataForm>* j, DownloadDlg.DownloadFundlDataForm t)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             gchandle.Target = t;
@@ -479,14 +479,14 @@ namespace DorreRia
         }
         [DebuggerStepThrough]
         [SecuritySafeCritical]
-        internal unsafe static ca* agf(ca* j)
+        internal unsafe static gcroot<DownloadDlg.UpdateDataForm>* agf(gcroot<DownloadDlg.UpdateDataForm>* j)
         {
             *(int*)j = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
             return j;
         }
         [DebuggerStepThrough]
         [SecurityCritical]
-        internal unsafe static void agg(ca* j)
+        internal unsafe static void agg(gcroot<DownloadDlg.UpdateDataForm>* j)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             gchandle.Free();
@@ -494,28 +494,28 @@ namespace DorreRia
         }
         [DebuggerStepThrough]
         [SecurityCritical]
-        internal unsafe static ca* agh(ca* j, DownloadDlg.UpdateDataForm t)
+        internal unsafe static gcroot<DownloadDlg.UpdateDataForm>* agh(gcroot<DownloadDlg.UpdateDataForm>* j, DownloadDlg.UpdateDataForm t)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             gchandle.Target = t;
             return j;
         }
         [SecuritySafeCritical]
-        internal unsafe static DownloadDlg.UpdateDataForm agi(ca* j)
+        internal unsafe static DownloadDlg.UpdateDataForm agi(gcroot<DownloadDlg.UpdateDataForm>* j)
         {
             GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
             return (DownloadDlg.UpdateDataForm)gchandle.Target;
         }
-        internal unsafe static CMainFrame.delegate_proxy_type agk(msclr.delegate_map.@internal.cb* j, CMainFrame* pNativeTarget)
+        internal unsafe static CMainFrame.delegate_proxy_type agk(msclr.delegate_map.@internal.delegate_proxy_factory<CMainFrame>* j, CMainFrame* pNativeTarget)
         {
-            cc* ptr = (cc*)((IntPtr)j + 4);
+            gcroot<CMainFrame.delegate_proxy_type>* ptr = (gcroot<CMainFrame.delegate_proxy_type>*)((IntPtr)j + 4);
             if (agt(ptr) == null)
             {
                 ags(ptr, new CMainFrame.delegate_proxy_type(pNativeTarget));
             }
             return agt(ptr);
         }
-        internal unsafe static void agn(std.bg* j, std.bg* _Right)
+        internal unsafe static void agn(std.basic_string* j, std.basic_string* _Right)
         {
             if ((uint)*(int*)((IntPtr)_Right + 20) < 16U)
             {
@@ -556,7 +556,7 @@ namespace DorreRia
         }
         [SecuritySafeCritical]
         [DebuggerStepThrough]
-        internal unsafe static cc* agq(cc* j)
+        internal unsafe static gcroot<CMainFrame.delegate_proxy_type>* agq(gcroot<CMainFrame.delegate_proxy_type>* j)
         {
             *(int*)j = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
             return j;

@@ -97,21 +97,7 @@ internal struct CDayTradesDlg { }
 internal struct CDataParamsDlg { }
 internal struct CPortfolioDataDlg { }
 
-// The lists and the handle slots (one GCHandle each) of the frame.
+// Two lists and a handle slot (one GCHandle) of the frame.
 internal struct bh { }
 internal struct bi { }
-internal struct bj { }
 internal struct bn { }
-internal struct bo { }
-internal struct bp { }
-internal struct bq { }
-internal struct br { }
-internal struct bs { }
-internal struct bt { }
-internal struct bu { }
-internal struct bv { }
-internal struct bw { }
-internal struct bx { }
-internal struct bz { }
-internal struct ca { }
-internal struct cc { }

@@ -1,18 +1,23 @@
 // Stand-in for the C runtime and C++ library that the native code links: operator new and delete on a heap
 // in the low 4 GB (the code keeps some addresses in 32-bit ints), memmove, _atexit_m, free (aqn), the
-// std::string internals (std.bg, ago, agp) and the msclr delegate map (cb).
+// std::string internals (std.basic_string, ago, agp), gcroot and the msclr delegate map (delegate_proxy_factory).
 using System;
 using System.Runtime.InteropServices;
 
 namespace std
 {
-    internal struct bg { }
+    internal struct basic_string { }
 }
 
 namespace msclr.delegate_map.@internal
 {
-    internal struct cb { }
+    internal struct delegate_proxy_factory<T> { }
 }
+
+/// <summary>
+/// A handle slot: one GCHandle, kept in an int, to a T.
+/// </summary>
+internal struct gcroot<T> { }
 
 namespace DorreRia
 {
@@ -70,7 +75,7 @@ namespace DorreRia
         /// <summary>
         /// The characters of a std::string: inline up to 15, else at the address at offset 0.
         /// </summary>
-        private static unsafe sbyte* StringChars(std.bg* s)
+        private static unsafe sbyte* StringChars(std.basic_string* s)
         {
             return *(uint*)((nint)s + 20) < 16U ? (sbyte*)s : (sbyte*)*(uint*)s;
         }
@@ -78,7 +83,7 @@ namespace DorreRia
         /// <summary>
         /// _Tidy: frees a heap buffer when built, keeping its first newSize characters inline.
         /// </summary>
-        internal static unsafe void agp(std.bg* j, bool built, uint newSize)
+        internal static unsafe void agp(std.basic_string* j, bool built, uint newSize)
         {
             if (built && *(uint*)((nint)j + 20) >= 16U)
             {
@@ -97,7 +102,7 @@ namespace DorreRia
         /// <summary>
         /// assign(ptr, count).
         /// </summary>
-        internal static unsafe std.bg* ago(std.bg* j, sbyte* ptr, uint count)
+        internal static unsafe std.basic_string* ago(std.basic_string* j, sbyte* ptr, uint count)
         {
             if (count > *(uint*)((nint)j + 20))
             {
@@ -119,7 +124,7 @@ namespace DorreRia
         /// <summary>
         /// assign(right, pos, count).
         /// </summary>
-        internal static unsafe std.bg* ago(std.bg* j, std.bg* right, uint pos, uint count)
+        internal static unsafe std.basic_string* ago(std.basic_string* j, std.basic_string* right, uint pos, uint count)
         {
             uint size = *(uint*)((nint)right + 16);
             if (pos > size)

@@ -55,7 +55,7 @@ internal unsafe struct AFX_MSGMAP_ENTRY
 
 namespace ATL
 {
-    internal struct bf { }
+    internal struct CStringT { }
 }
 
 namespace DorreRia

@@ -53,41 +53,41 @@ internal partial class Module1
         *(CWinApp**)((nint)AfxGetModuleState() + 4) = (CWinApp*)@new((uint)sizeof(CWinApp));
         pManagement = (CManagement*)@new(3437640U);
         pCalcFilter = (CCalcFilter*)@new((uint)sizeof(CCalcFilter));
-        yr();
+        RegisterReleaseBuffers();
         CMainFrame* j = (CMainFrame*)@new((uint)sizeof(CMainFrame));
         pMainFrame = j;
-        aej((gcroot<XPlainDlg.XPlainForm00>*)((nint)j + 1560));
-        aen((bn*)((nint)j + 1564));
-        aep((gcroot<GreetingDlg.GreetingForm>*)((nint)j + 1568));
-        aet((gcroot<GreetingDlg.GrindingForm>*)((nint)j + 1572));
-        aex((gcroot<GreetingDlg.InformatForm>*)((nint)j + 1576));
-        afb((gcroot<CalcFilters.Test0>*)((nint)j + 1580));
-        afe((gcroot<CalcFilters.ChoiceFilterForm>*)((nint)j + 1584));
-        afi((gcroot<DownloadDlg.AutoDownLoadForm>*)((nint)j + 1588));
-        afm((gcroot<DownloadDlg.ParseASCIIForm>*)((nint)j + 1592));
-        afq((gcroot<DownloadDlg.DownloadInDayDataForm>*)((nint)j + 1596));
-        afu((gcroot<DownloadDlg.DownloadDailyDataForm>*)((nint)j + 1600));
-        afy((gcroot<DownloadDlg.DownloadHistlDataForm>*)((nint)j + 1604));
-        agc((gcroot<DownloadDlg.DownloadFundlDataForm>*)((nint)j + 1608));
-        agf((gcroot<DownloadDlg.UpdateDataForm>*)((nint)j + 1612));
-        agq((gcroot<CMainFrame.delegate_proxy_type>*)((nint)j + 1620));
+        Construct((gcroot<XPlainDlg.XPlainForm00>*)((nint)j + 1560));
+        Construct((bn*)((nint)j + 1564));
+        Construct((gcroot<GreetingDlg.GreetingForm>*)((nint)j + 1568));
+        Construct((gcroot<GreetingDlg.GrindingForm>*)((nint)j + 1572));
+        Construct((gcroot<GreetingDlg.InformatForm>*)((nint)j + 1576));
+        Construct((gcroot<CalcFilters.Test0>*)((nint)j + 1580));
+        Construct((gcroot<CalcFilters.ChoiceFilterForm>*)((nint)j + 1584));
+        Construct((gcroot<DownloadDlg.AutoDownLoadForm>*)((nint)j + 1588));
+        Construct((gcroot<DownloadDlg.ParseASCIIForm>*)((nint)j + 1592));
+        Construct((gcroot<DownloadDlg.DownloadInDayDataForm>*)((nint)j + 1596));
+        Construct((gcroot<DownloadDlg.DownloadDailyDataForm>*)((nint)j + 1600));
+        Construct((gcroot<DownloadDlg.DownloadHistlDataForm>*)((nint)j + 1604));
+        Construct((gcroot<DownloadDlg.DownloadFundlDataForm>*)((nint)j + 1608));
+        Construct((gcroot<DownloadDlg.UpdateDataForm>*)((nint)j + 1612));
+        Construct((gcroot<CMainFrame.delegate_proxy_type>*)((nint)j + 1620));
         tagCREATESTRUCTW cs = default;
-        zu(j, &cs);
-        LoadFrame((CFrameWnd*)j, &cs, zm(j), "DorreRia", FrameMenu);
-        aaf(j);
-        zx(j);
+        PreCreateWindow(j, &cs);
+        LoadFrame((CFrameWnd*)j, &cs, GetMessageMap(j), "DorreRia", FrameMenu);
+        SetFrameFlags(j);
+        CreateForms(j);
         ShowWindow(*(HWND__**)((nint)j + 32), 3);
         if (args.Length > 0)
         {
             OpenDataFile(j, args[0]);
         }
-        abv(j);
+        OnGreeting(j);
     }
 
     /// <summary>
-    /// Releases the analysis buffers at exit (registered by yr).
+    /// Releases the analysis buffers at exit (registered by RegisterReleaseBuffers).
     /// </summary>
-    internal static unsafe void ys()
+    internal static unsafe void ReleaseBuffers()
     {
         delete(pManagement);
         delete(pCalcFilter);
@@ -111,7 +111,7 @@ internal partial class Module1
     /// <summary>
     /// The frame's message map: its commands, the filter report (1084), the timer and the mouse downs.
     /// </summary>
-    internal static unsafe AFX_MSGMAP* zn()
+    internal static unsafe AFX_MSGMAP* GetThisMessageMap()
     {
         if (messageMap != null)
         {
@@ -120,49 +120,49 @@ internal partial class Module1
         AFX_MSGMAP_ENTRY* e = (AFX_MSGMAP_ENTRY*)@new(20U * (uint)sizeof(AFX_MSGMAP_ENTRY));
         messageMap = (AFX_MSGMAP*)@new((uint)sizeof(AFX_MSGMAP));
         messageMap->lpEntries = e;
-        e = On(e, 32785U, &aax);
-        e = On(e, 32786U, &aay);
-        e = On(e, 32787U, &abe);
-        e = On(e, 32788U, &abv);
-        e = On(e, 32789U, &abx);
-        e = On(e, 32790U, &adi);
-        e = On(e, 32791U, &adt);
-        e = On(e, 32792U, &adr);
-        e = On(e, 32793U, &ads);
-        e = On(e, 32794U, &aec);
-        e = On(e, 32795U, &aed);
-        e = On(e, 32796U, &aee);
-        e = On(e, 32797U, &aan);
+        e = On(e, 32785U, &OnParseAscii);
+        e = On(e, 32786U, &OnUpdateData);
+        e = On(e, 32787U, &OnStatTests);
+        e = On(e, 32788U, &OnGreeting);
+        e = On(e, 32789U, &OnInformation);
+        e = On(e, 32790U, &OnAutoDownload);
+        e = On(e, 32791U, &OnToggleFlag);
+        e = On(e, 32792U, &OnPostParseAscii);
+        e = On(e, 32793U, &OnPostUpdateData);
+        e = On(e, 32794U, &OnGreetingGetStarted);
+        e = On(e, 32795U, &OnGreetingStatTests);
+        e = On(e, 32796U, &OnGrindingExit);
+        e = On(e, 32797U, &OnGrindingButton2);
         e = On(e, 273U, 32798U, 32801U, AfxSig_vw, (delegate*<CMainFrame*, uint, void>)&OnDownloadForm);
         e = On(e, 1084U, 0U, 0U, AfxSig_lwl, (delegate*<CMainFrame*, uint, int, nint>)&OnFilterDone);
         e = On(e, 275U, 0U, 0U, AfxSig_vw, (delegate*<CMainFrame*, uint, void>)&OnTimer);
-        e = On(e, 513U, 0U, 0U, AfxSig_vwp, (delegate*<CMainFrame*, uint, CPoint, void>)&adw);
-        On(e, 516U, 0U, 0U, AfxSig_vwp, (delegate*<CMainFrame*, uint, CPoint, void>)&adx);
+        e = On(e, 513U, 0U, 0U, AfxSig_vwp, (delegate*<CMainFrame*, uint, CPoint, void>)&OnLButtonDown);
+        On(e, 516U, 0U, 0U, AfxSig_vwp, (delegate*<CMainFrame*, uint, CPoint, void>)&OnRButtonDown);
         return messageMap;
     }
 
     /// <summary>
     /// The frame's one button handler: every form event arrives here with its code.
     /// </summary>
-    internal static unsafe void aal(CMainFrame* j, int nCode)
+    internal static unsafe void OnButtonClick(CMainFrame* j, int nCode)
     {
         switch (nCode)
         {
             case 0:
-                aem((gcroot<XPlainDlg.XPlainForm00>*)((nint)j + 1560)).Hide();
+                Target((gcroot<XPlainDlg.XPlainForm00>*)((nint)j + 1560)).Hide();
                 break;
             case 1:
-                abw(j);
+                ShowGrinding(j);
                 break;
             case 2:
             case 5:
-                abe(j);
+                OnStatTests(j);
                 break;
             case 3:
                 PostMessageW(*(HWND__**)((nint)j + 32), 16U, 0U, 0);
                 break;
             case 4:
-                aaw(j, false);
+                ShowChoiceFilterForm(j, false);
                 break;
             case 6:
                 DispReport(j);
@@ -173,26 +173,26 @@ internal partial class Module1
             case 11: case 12: case 13: case 14: case 15: case 16: case 17: case 18:
             case 31: case 32: case 33: case 34: case 35: case 36: case 37: case 38:
             case 53: case 55: case 57: case 59: case 61: case 63: case 65:
-                aem((gcroot<XPlainDlg.XPlainForm00>*)((nint)j + 1560)).Show();
+                Target((gcroot<XPlainDlg.XPlainForm00>*)((nint)j + 1560)).Show();
                 break;
             case 51:
                 {
-                    CalcFilters.ChoiceFilterForm chooser = afh((gcroot<CalcFilters.ChoiceFilterForm>*)((nint)j + 1584));
+                    CalcFilters.ChoiceFilterForm chooser = Target((gcroot<CalcFilters.ChoiceFilterForm>*)((nint)j + 1584));
                     g_nFilterTyp = chooser.comboBox1.SelectedIndex;
                     g_nFilterCoef = (int)chooser.numericUpDown1.Value;
                     g_bUseAlt = chooser.checkBox1.Checked;
                     chooser.Close();
-                    ack(j, g_nFilterTyp, chooser.checkBox2.Checked);
+                    RunFilter(j, g_nFilterTyp, chooser.checkBox2.Checked);
                     break;
                 }
             case 52:
-                afh((gcroot<CalcFilters.ChoiceFilterForm>*)((nint)j + 1584)).Close();
+                Target((gcroot<CalcFilters.ChoiceFilterForm>*)((nint)j + 1584)).Close();
                 break;
             case 54:
-                adi(j);
+                OnAutoDownload(j);
                 break;
             case 56:
-                OpenDataFile(j, afp((gcroot<DownloadDlg.ParseASCIIForm>*)((nint)j + 1592)).textBox1.Text);
+                OpenDataFile(j, Target((gcroot<DownloadDlg.ParseASCIIForm>*)((nint)j + 1592)).textBox1.Text);
                 break;
             case 58:
             case 60:
@@ -206,17 +206,17 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void abw(CMainFrame* j)
+    internal static unsafe void ShowGrinding(CMainFrame* j)
     {
-        aew((gcroot<GreetingDlg.GrindingForm>*)((nint)j + 1572)).Show();
+        Target((gcroot<GreetingDlg.GrindingForm>*)((nint)j + 1572)).Show();
     }
 
-    internal static unsafe void aae(CMainFrame* j)
+    internal static unsafe void Invalidate(CMainFrame* j)
     {
         InvalidateRect(*(HWND__**)((nint)j + 32), null, 1);
     }
 
-    internal static unsafe CDataRecordDoc* aaz(CMainFrame* j)
+    internal static unsafe CDataRecordDoc* GetActiveDocument(CMainFrame* j)
     {
         return activeDoc;
     }
@@ -224,22 +224,22 @@ internal partial class Module1
     /// <summary>
     /// Applies g_bAutoDownload: the frame's timer and the auto-download form run while it is on.
     /// </summary>
-    internal static unsafe void adh(CMainFrame* j)
+    internal static unsafe void ApplyAutoDownload(CMainFrame* j)
     {
         HWND__* hWnd = *(HWND__**)((nint)j + 32);
         CheckMenuItem(hWnd, 32790U, g_bAutoDownload ? 8U : 0U);
         if (g_bAutoDownload)
         {
             SetTimer(hWnd, 1U, 60000U, null);
-            afl((gcroot<DownloadDlg.AutoDownLoadForm>*)((nint)j + 1588)).Show();
+            Target((gcroot<DownloadDlg.AutoDownLoadForm>*)((nint)j + 1588)).Show();
             return;
         }
         KillTimer(hWnd, 1U);
-        afl((gcroot<DownloadDlg.AutoDownLoadForm>*)((nint)j + 1588)).Hide();
+        Target((gcroot<DownloadDlg.AutoDownLoadForm>*)((nint)j + 1588)).Hide();
     }
 
     [SecurityCritical]
-    internal static unsafe gcroot<CMainFrame.delegate_proxy_type>* ags(gcroot<CMainFrame.delegate_proxy_type>* j, CMainFrame.delegate_proxy_type t)
+    internal static unsafe gcroot<CMainFrame.delegate_proxy_type>* Assign(gcroot<CMainFrame.delegate_proxy_type>* j, CMainFrame.delegate_proxy_type t)
     {
         GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
         gchandle.Target = t;
@@ -247,7 +247,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe CMainFrame.delegate_proxy_type agt(gcroot<CMainFrame.delegate_proxy_type>* j)
+    internal static unsafe CMainFrame.delegate_proxy_type Target(gcroot<CMainFrame.delegate_proxy_type>* j)
     {
         GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
         return (CMainFrame.delegate_proxy_type)gchandle.Target;
@@ -285,7 +285,7 @@ internal partial class Module1
     /// </summary>
     private static unsafe void Report(CMainFrame* j, string text)
     {
-        InformatForm form = afa((gcroot<GreetingDlg.InformatForm>*)((nint)j + 1576));
+        InformatForm form = Target((gcroot<GreetingDlg.InformatForm>*)((nint)j + 1576));
         form.textBox1.Text = text;
         form.Show();
         form.BringToFront();
@@ -293,7 +293,7 @@ internal partial class Module1
 
     private static unsafe void DispReport(CMainFrame* j)
     {
-        CDataRecordDoc* doc = aaz(j);
+        CDataRecordDoc* doc = GetActiveDocument(j);
         if (doc == null)
         {
             Report(j, "No data file is open.");
@@ -318,7 +318,7 @@ internal partial class Module1
 
     /// <summary>
     /// Reads an ASCII data file, one StockInfo10 record a line, into a new document that replaces the
-    /// active one, and loads it with zw.
+    /// active one, and loads it with LoadDataRecords.
     /// </summary>
     internal static unsafe void OpenDataFile(CMainFrame* j, string path)
     {
@@ -333,7 +333,7 @@ internal partial class Module1
             return;
         }
         CDataRecordDoc* doc = (CDataRecordDoc*)@new((uint)sizeof(CDataRecordDoc));
-        abb(doc, 0U);
+        Construct(doc, 0U);
         for (int n = 0; n < lines.Length; n++)
         {
             string[] values = lines[n].Split(new[] { ' ', '\t', ',' }, StringSplitOptions.RemoveEmptyEntries);
@@ -357,7 +357,7 @@ internal partial class Module1
         }
         CloseDoc(activeDoc);
         activeDoc = doc;
-        zw(j, doc);
+        LoadDataRecords(j, doc);
     }
 
     private static unsafe void CloseDoc(CDataRecordDoc* doc)
@@ -370,7 +370,7 @@ internal partial class Module1
         {
             delete(node->data);
         }
-        apn((CPtrList*)((nint)doc + 61884));
+        Destruct((CPtrList*)((nint)doc + 61884));
         delete(doc);
     }
 

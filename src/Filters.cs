@@ -7,14 +7,14 @@ internal partial class Module1
     /// <summary>
     /// Stores the MRA choice and runs FilterThreadProc on a worker thread with the frame's window handle.
     /// </summary>
-    internal static unsafe void aag(CMainFrame* j, int bMRA)
+    internal static unsafe void StartFilterThread(CMainFrame* j, int bMRA)
     {
         g_bMRA = bMRA != 0;
         nint hWnd = *(nint*)((nint)j + 32);
         new Thread(() => FilterThreadProc((void*)hWnd)) { IsBackground = true }.Start();
     }
 
-    internal static unsafe void apv(CCalcFilter* j)
+    internal static unsafe void ClearFilterResult(CCalcFilter* j)
     {
         *(int*)j = 0;
     }
@@ -35,7 +35,7 @@ internal partial class Module1
     /// 2 linearly weighted, others triangular moving average. Value k ends on day k + nCoef - 1, but the
     /// exponential one, which has a value for every day.
     /// </summary>
-    internal static unsafe void apw(CCalcFilter* j, int nTyp, int nCoef, bool bUseAlt, bool bMRA)
+    internal static unsafe void ApplyFilter(CCalcFilter* j, int nTyp, int nCoef, bool bUseAlt, bool bMRA)
     {
         double* x = (double*)((nint)pManagement + (bUseAlt ? 424 : 33192));
         int n = *(int*)((nint)pManagement + 376);

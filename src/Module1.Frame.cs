@@ -11,7 +11,7 @@ namespace DorreRia;
 
 internal partial class Module1
 {
-    internal static unsafe void delete(void* A_0, void* A_1)
+    internal static unsafe void delete(void* p, void* place)
     {
     }
 
@@ -20,7 +20,7 @@ internal partial class Module1
     /// so callers can handle it apart from other OLE failures. Every other code, success codes
     /// included, goes to AfxThrowOleException, so only pass codes already known to be failures.
     /// </summary>
-    internal static unsafe void yl(int hr)
+    internal static unsafe void AtlThrowImpl(int hr)
     {
         if (hr == -2147024882)
         {
@@ -33,7 +33,7 @@ internal partial class Module1
     /// Bounds-checked element address in a string array. The element count is at offset 8 and the
     /// data pointer at offset 4. Elements are 4 bytes apart, so index 3 resolves to data + 12.
     /// </summary>
-    internal static unsafe ATL.CStringT* yn(CStringArray* j, int nIndex)
+    internal static unsafe ATL.CStringT* ElementAt(CStringArray* j, int nIndex)
     {
         // Valid indices are 0 to count - 1. A negative index, or one equal to the count, fails the
         // check.
@@ -57,11 +57,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Registers ys to run at process exit.
+    /// Registers ReleaseBuffers to run at process exit.
     /// </summary>
-    internal static unsafe void yr()
+    internal static unsafe void RegisterReleaseBuffers()
     {
-        _atexit_m(&ys);
+        _atexit_m(&ReleaseBuffers);
     }
 
     /// <summary>
@@ -83,7 +83,7 @@ internal partial class Module1
     /// <summary>
     /// Zeroes the window's pointer and handle fields at construction, before anything reads them.
     /// </summary>
-    internal static unsafe void yv(CWnd* j, uint A_0)
+    internal static unsafe void Construct(CWnd* j, uint reserved)
     {
         *(int*)((nint)j + 8) = 0;
         *(int*)((nint)j + 28) = 0;
@@ -99,43 +99,43 @@ internal partial class Module1
         *(int*)((nint)j + 112) = 0;
     }
 
-    internal static unsafe void zh(DataVec* j)
+    internal static unsafe void Destruct(DataVec* j)
     {
-        aqn(*(int*)j);
+        free(*(int*)j);
     }
 
-    internal static unsafe CRuntimeClass* zk()
+    internal static unsafe CRuntimeClass* GetBaseClass()
     {
-        return aqx();
+        return GetMDIFrameWndClass();
     }
 
-    internal static unsafe AFX_MSGMAP* zm(CMainFrame* j)
+    internal static unsafe AFX_MSGMAP* GetMessageMap(CMainFrame* j)
     {
-        return zn();
+        return GetThisMessageMap();
     }
 
-    internal static unsafe void zq(CMDIFrameWnd* j)
+    internal static unsafe void Destruct(CMDIFrameWnd* j)
     {
-        arh((CFrameWnd*)j);
+        Destruct((CFrameWnd*)j);
     }
 
-    internal static unsafe void zr(bh* j)
+    internal static unsafe void Destruct(bh* j)
     {
-        apn((CPtrList*)j);
+        Destruct((CPtrList*)j);
     }
 
-    internal static unsafe void zs(bi* j)
+    internal static unsafe void Destruct(bi* j)
     {
-        apn((CPtrList*)j);
+        Destruct((CPtrList*)j);
     }
 
     /// <summary>
     /// Returns 0, leaving the create structure unchanged, when the base frame rejects it. Only on
     /// success is the style field at offset 32 overwritten.
     /// </summary>
-    internal static unsafe int zu(CMainFrame* j, tagCREATESTRUCTW* cs)
+    internal static unsafe int PreCreateWindow(CMainFrame* j, tagCREATESTRUCTW* cs)
     {
-        if (ara((CMDIFrameWnd*)j, cs) == 0)
+        if (PreCreateWindow((CMDIFrameWnd*)j, cs) == 0)
         {
             return 0;
         }
@@ -148,7 +148,7 @@ internal partial class Module1
     /// changes and per-day indicator values. Documents with fewer than 128 records are ignored, and
     /// at most 4096 records are used.
     /// </summary>
-    internal static unsafe void zw(CMainFrame* j, CDataRecordDoc* pDoc)
+    internal static unsafe void LoadDataRecords(CMainFrame* j, CDataRecordDoc* pDoc)
     {
         int recordCount = *(int*)((nint)pDoc + 61896);
         // Below 128 records nothing is written, not even the clearing below, so the buffers keep
@@ -380,7 +380,7 @@ internal partial class Module1
     /// Creates every dialog form, attaches three of them to the frame's window, and routes their
     /// button events to one handler object.
     /// </summary>
-    internal static unsafe void zx(CMainFrame* j)
+    internal static unsafe void CreateForms(CMainFrame* j)
     {
         // Graphical user Interface
         HWND__* parentWindow;
@@ -395,78 +395,78 @@ internal partial class Module1
         }
         // Each form is stored in its own slot on the frame, 4 bytes apart, except slot 1580 and
         // slot 1584. Slot 1584 is filled when the filter dialog is shown.
-        ael((gcroot<XPlainDlg.XPlainForm00>*)((nint)j + 1560), new XPlainDlg.XPlainForm00());
-        aer((gcroot<GreetingDlg.GreetingForm>*)((nint)j + 1568), new GreetingDlg.GreetingForm());
-        aev((gcroot<GreetingDlg.GrindingForm>*)((nint)j + 1572), new GreetingDlg.GrindingForm());
-        aez((gcroot<GreetingDlg.InformatForm>*)((nint)j + 1576), new GreetingDlg.InformatForm());
-        afo((gcroot<DownloadDlg.ParseASCIIForm>*)((nint)j + 1592), new DownloadDlg.ParseASCIIForm());
-        afk((gcroot<DownloadDlg.AutoDownLoadForm>*)((nint)j + 1588), new DownloadDlg.AutoDownLoadForm());
-        afs((gcroot<DownloadDlg.DownloadInDayDataForm>*)((nint)j + 1596), new DownloadDlg.DownloadInDayDataForm());
-        afw((gcroot<DownloadDlg.DownloadDailyDataForm>*)((nint)j + 1600), new DownloadDlg.DownloadDailyDataForm());
-        aga((gcroot<DownloadDlg.DownloadHistlDataForm>*)((nint)j + 1604), new DownloadDlg.DownloadHistlDataForm());
-        age((gcroot<DownloadDlg.DownloadFundlDataForm>*)((nint)j + 1608), new DownloadDlg.DownloadFundlDataForm());
-        agh((gcroot<DownloadDlg.UpdateDataForm>*)((nint)j + 1612), new DownloadDlg.UpdateDataForm());
+        Assign((gcroot<XPlainDlg.XPlainForm00>*)((nint)j + 1560), new XPlainDlg.XPlainForm00());
+        Assign((gcroot<GreetingDlg.GreetingForm>*)((nint)j + 1568), new GreetingDlg.GreetingForm());
+        Assign((gcroot<GreetingDlg.GrindingForm>*)((nint)j + 1572), new GreetingDlg.GrindingForm());
+        Assign((gcroot<GreetingDlg.InformatForm>*)((nint)j + 1576), new GreetingDlg.InformatForm());
+        Assign((gcroot<DownloadDlg.ParseASCIIForm>*)((nint)j + 1592), new DownloadDlg.ParseASCIIForm());
+        Assign((gcroot<DownloadDlg.AutoDownLoadForm>*)((nint)j + 1588), new DownloadDlg.AutoDownLoadForm());
+        Assign((gcroot<DownloadDlg.DownloadInDayDataForm>*)((nint)j + 1596), new DownloadDlg.DownloadInDayDataForm());
+        Assign((gcroot<DownloadDlg.DownloadDailyDataForm>*)((nint)j + 1600), new DownloadDlg.DownloadDailyDataForm());
+        Assign((gcroot<DownloadDlg.DownloadHistlDataForm>*)((nint)j + 1604), new DownloadDlg.DownloadHistlDataForm());
+        Assign((gcroot<DownloadDlg.DownloadFundlDataForm>*)((nint)j + 1608), new DownloadDlg.DownloadFundlDataForm());
+        Assign((gcroot<DownloadDlg.UpdateDataForm>*)((nint)j + 1612), new DownloadDlg.UpdateDataForm());
         // Only the ASCII parsing, auto-download and update forms are reparented to the frame
         // window. The others stay top-level.
-        IntPtr handle = afp((gcroot<DownloadDlg.ParseASCIIForm>*)((nint)j + 1592)).Handle;
+        IntPtr handle = Target((gcroot<DownloadDlg.ParseASCIIForm>*)((nint)j + 1592)).Handle;
         SetParent((HWND__*)handle.ToPointer(), parentWindow);
-        handle = afl((gcroot<DownloadDlg.AutoDownLoadForm>*)((nint)j + 1588)).Handle;
+        handle = Target((gcroot<DownloadDlg.AutoDownLoadForm>*)((nint)j + 1588)).Handle;
         SetParent((HWND__*)handle.ToPointer(), parentWindow);
-        handle = agi((gcroot<DownloadDlg.UpdateDataForm>*)((nint)j + 1612)).Handle;
+        handle = Target((gcroot<DownloadDlg.UpdateDataForm>*)((nint)j + 1612)).Handle;
         SetParent((HWND__*)handle.ToPointer(), parentWindow);
         // Most events below are static members of the form classes. Each call to this method adds
         // another subscription, so a handler would run once for every time it was attached.
-        aem((gcroot<XPlainDlg.XPlainForm00>*)((nint)j + 1560)).button1.Click += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick00;
-        GreetingForm.ClickEventGetStartd += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick01;
-        GreetingForm.ClickEventStatTests += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick02;
-        GrindingForm.ClickEventExit += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick03;
-        GrindingForm.ClickEventLPFilters += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick04;
-        GrindingForm.ClickEventStatTests += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick05;
-        InformatForm.ClickEventDisp += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick06;
-        InformatForm.ClickEventView += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick07;
-        GreetingForm.HelpEvent1 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick11;
-        GreetingForm.HelpEvent2 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick12;
-        GreetingForm.HelpEvent3 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick13;
-        GreetingForm.HelpEvent4 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick14;
-        GreetingForm.HelpEvent5 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick15;
-        GreetingForm.HelpEvent6 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick16;
-        GreetingForm.HelpEvent7 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick17;
-        GreetingForm.HelpEvent8 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick18;
-        GrindingForm.ButtonEvent0 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick20;
-        GrindingForm.ButtonEvent1 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick21;
-        GrindingForm.ButtonEvent2 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick22;
-        GrindingForm.ButtonEvent3 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick23;
-        GrindingForm.ButtonEvent4 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick24;
-        GrindingForm.ButtonEvent5 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick25;
-        GrindingForm.ButtonEvent6 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick26;
-        GrindingForm.ButtonEvent7 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick27;
-        GrindingForm.ButtonEvent8 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick28;
-        InformatForm.HelpEvent1 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick31;
-        InformatForm.HelpEvent2 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick32;
-        InformatForm.HelpEvent3 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick33;
-        InformatForm.HelpEvent4 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick34;
-        InformatForm.HelpEvent5 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick35;
-        InformatForm.HelpEvent6 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick36;
-        InformatForm.HelpEvent7 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick37;
-        InformatForm.HelpEvent8 += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick38;
-        AutoDownLoadForm.ClickEventSetTimer += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick54;
-        AutoDownLoadForm.ClickEventHelpTopics += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick55;
-        ParseASCIIForm.ClickEventParseASCII += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick56;
-        ParseASCIIForm.ClickEventHelpTopics += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick57;
-        DownloadDailyDataForm.ClickEventDownloadData += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick58;
-        DownloadDailyDataForm.ClickEventHelpTopics += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick59;
-        DownloadInDayDataForm.ClickEventDownloadData += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick60;
-        DownloadInDayDataForm.ClickEventHelpTopics += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick61;
-        DownloadHistlDataForm.ClickEventDownloadData += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick62;
-        DownloadHistlDataForm.ClickEventHelpTopics += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick63;
-        DownloadFundlDataForm.ClickEventDownloadData += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick64;
-        DownloadFundlDataForm.ClickEventHelpTopics += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick65;
+        Target((gcroot<XPlainDlg.XPlainForm00>*)((nint)j + 1560)).button1.Click += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick00;
+        GreetingForm.ClickEventGetStartd += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick01;
+        GreetingForm.ClickEventStatTests += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick02;
+        GrindingForm.ClickEventExit += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick03;
+        GrindingForm.ClickEventLPFilters += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick04;
+        GrindingForm.ClickEventStatTests += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick05;
+        InformatForm.ClickEventDisp += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick06;
+        InformatForm.ClickEventView += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick07;
+        GreetingForm.HelpEvent1 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick11;
+        GreetingForm.HelpEvent2 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick12;
+        GreetingForm.HelpEvent3 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick13;
+        GreetingForm.HelpEvent4 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick14;
+        GreetingForm.HelpEvent5 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick15;
+        GreetingForm.HelpEvent6 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick16;
+        GreetingForm.HelpEvent7 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick17;
+        GreetingForm.HelpEvent8 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick18;
+        GrindingForm.ButtonEvent0 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick20;
+        GrindingForm.ButtonEvent1 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick21;
+        GrindingForm.ButtonEvent2 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick22;
+        GrindingForm.ButtonEvent3 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick23;
+        GrindingForm.ButtonEvent4 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick24;
+        GrindingForm.ButtonEvent5 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick25;
+        GrindingForm.ButtonEvent6 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick26;
+        GrindingForm.ButtonEvent7 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick27;
+        GrindingForm.ButtonEvent8 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick28;
+        InformatForm.HelpEvent1 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick31;
+        InformatForm.HelpEvent2 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick32;
+        InformatForm.HelpEvent3 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick33;
+        InformatForm.HelpEvent4 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick34;
+        InformatForm.HelpEvent5 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick35;
+        InformatForm.HelpEvent6 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick36;
+        InformatForm.HelpEvent7 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick37;
+        InformatForm.HelpEvent8 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick38;
+        AutoDownLoadForm.ClickEventSetTimer += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick54;
+        AutoDownLoadForm.ClickEventHelpTopics += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick55;
+        ParseASCIIForm.ClickEventParseASCII += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick56;
+        ParseASCIIForm.ClickEventHelpTopics += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick57;
+        DownloadDailyDataForm.ClickEventDownloadData += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick58;
+        DownloadDailyDataForm.ClickEventHelpTopics += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick59;
+        DownloadInDayDataForm.ClickEventDownloadData += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick60;
+        DownloadInDayDataForm.ClickEventHelpTopics += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick61;
+        DownloadHistlDataForm.ClickEventDownloadData += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick62;
+        DownloadHistlDataForm.ClickEventHelpTopics += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick63;
+        DownloadFundlDataForm.ClickEventDownloadData += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick64;
+        DownloadFundlDataForm.ClickEventHelpTopics += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick65;
     }
 
     /// <summary>
     /// Sets six one-byte flags on the frame to 1.
     /// </summary>
-    internal static unsafe void aaf(CMainFrame* j)
+    internal static unsafe void SetFrameFlags(CMainFrame* j)
     {
         *(sbyte*)((nint)j + 484) = 1;
         *(sbyte*)((nint)j + 486) = 1;
@@ -480,42 +480,42 @@ internal partial class Module1
     /// Construction-time reset of a progress dialog. The dialog base is initialised first, then
     /// five child windows 116 bytes apart starting at offset 184.
     /// </summary>
-    internal static unsafe void aah(CProgressDlg0* j, uint A_0)
+    internal static unsafe void Construct(CProgressDlg0* j, uint reserved)
     {
-        aaj((CDialog*)j, 0u);
+        Construct((CDialog*)j, 0u);
         *(int*)((nint)j + 148) = 0;
         *(int*)((nint)j + 164) = 0;
-        yv((CWnd*)((nint)j + 184), 0u);
-        yv((CWnd*)((nint)j + 300), 0u);
-        yv((CWnd*)((nint)j + 416), 0u);
-        yv((CWnd*)((nint)j + 532), 0u);
-        yv((CWnd*)((nint)j + 648), 0u);
+        Construct((CWnd*)((nint)j + 184), 0u);
+        Construct((CWnd*)((nint)j + 300), 0u);
+        Construct((CWnd*)((nint)j + 416), 0u);
+        Construct((CWnd*)((nint)j + 532), 0u);
+        Construct((CWnd*)((nint)j + 648), 0u);
     }
 
     /// <summary>
     /// Same as the five-child reset, with two more child windows at 764 and 880, seven in all.
     /// </summary>
-    internal static unsafe void aai(CProgressDlg1* j, uint A_0)
+    internal static unsafe void Construct(CProgressDlg1* j, uint reserved)
     {
-        aaj((CDialog*)j, 0u);
+        Construct((CDialog*)j, 0u);
         *(int*)((nint)j + 148) = 0;
         *(int*)((nint)j + 164) = 0;
-        yv((CWnd*)((nint)j + 184), 0u);
-        yv((CWnd*)((nint)j + 300), 0u);
-        yv((CWnd*)((nint)j + 416), 0u);
-        yv((CWnd*)((nint)j + 532), 0u);
-        yv((CWnd*)((nint)j + 648), 0u);
-        yv((CWnd*)((nint)j + 764), 0u);
-        yv((CWnd*)((nint)j + 880), 0u);
+        Construct((CWnd*)((nint)j + 184), 0u);
+        Construct((CWnd*)((nint)j + 300), 0u);
+        Construct((CWnd*)((nint)j + 416), 0u);
+        Construct((CWnd*)((nint)j + 532), 0u);
+        Construct((CWnd*)((nint)j + 648), 0u);
+        Construct((CWnd*)((nint)j + 764), 0u);
+        Construct((CWnd*)((nint)j + 880), 0u);
     }
 
     /// <summary>
     /// The base window fields are reset first, then the seven dialog-specific fields from offset
     /// 120 to 144.
     /// </summary>
-    internal static unsafe void aaj(CDialog* j, uint A_0)
+    internal static unsafe void Construct(CDialog* j, uint reserved)
     {
-        yv((CWnd*)j, 0u);
+        Construct((CWnd*)j, 0u);
         *(int*)((nint)j + 120) = 0;
         *(int*)((nint)j + 124) = 0;
         *(int*)((nint)j + 128) = 0;
@@ -526,11 +526,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Sends code 22 through aal.
+    /// Sends code 22 through OnButtonClick.
     /// </summary>
-    internal static unsafe void aan(CMainFrame* j)
+    internal static unsafe void OnGrindingButton2(CMainFrame* j)
     {
-        aal(j, 22);
+        OnButtonClick(j, 22);
     }
 
     internal static unsafe void aao(CMainFrame* j)
@@ -569,43 +569,43 @@ internal partial class Module1
     /// Shows the filter or statistics chooser as a modal dialog. A new form is created on every
     /// call and replaces the one in slot 1584.
     /// </summary>
-    internal static unsafe void aaw(CMainFrame* j, [MarshalAs(UnmanagedType.U1)] bool bIsStatTest)
+    internal static unsafe void ShowChoiceFilterForm(CMainFrame* j, [MarshalAs(UnmanagedType.U1)] bool bIsStatTest)
     {
         // Show Dialog Screen
         gcroot<CalcFilters.ChoiceFilterForm>* filterForm = (gcroot<CalcFilters.ChoiceFilterForm>*)((nint)j + 1584);
-        afg(filterForm, new CalcFilters.ChoiceFilterForm());
+        Assign(filterForm, new CalcFilters.ChoiceFilterForm());
         // Handlers are attached before ShowDialog, because the dialog blocks until it is dismissed
         // and events raised earlier would have no listener.
-        afh(filterForm).ClickEventSelect += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick51;
-        afh(filterForm).ClickEventCancel += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick52;
-        afh(filterForm).ClickEventHelpTopics += agk((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick53;
+        Target(filterForm).ClickEventSelect += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick51;
+        Target(filterForm).ClickEventCancel += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick52;
+        Target(filterForm).ClickEventHelpTopics += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick53;
         // The mode flag must be set before the dialog is shown, so the form sees it while it is
         // open.
-        afh(filterForm).m_bIsStatTest = bIsStatTest;
-        afh(filterForm).ShowDialog();
+        Target(filterForm).m_bIsStatTest = bIsStatTest;
+        Target(filterForm).ShowDialog();
         // Runs only after the modal dialog returns.
-        afh(filterForm).Close();
+        Target(filterForm).Close();
     }
 
-    internal static unsafe void aax(CMainFrame* j)
+    internal static unsafe void OnParseAscii(CMainFrame* j)
     {
         // Show Dialog Screen
-        afp((gcroot<DownloadDlg.ParseASCIIForm>*)((nint)j + 1592)).Show();
+        Target((gcroot<DownloadDlg.ParseASCIIForm>*)((nint)j + 1592)).Show();
     }
 
-    internal static unsafe void aay(CMainFrame* j)
+    internal static unsafe void OnUpdateData(CMainFrame* j)
     {
         // Show Dialog Screen
-        agi((gcroot<DownloadDlg.UpdateDataForm>*)((nint)j + 1612)).Show();
+        Target((gcroot<DownloadDlg.UpdateDataForm>*)((nint)j + 1612)).Show();
     }
 
     /// <summary>
     /// Construction-time reset of the data document. The base document comes first, then the list
     /// and count fields used when the records are loaded.
     /// </summary>
-    internal static unsafe void abb(CDataRecordDoc* j, uint A_0)
+    internal static unsafe void Construct(CDataRecordDoc* j, uint reserved)
     {
-        abc((CDocument*)j, 0u);
+        Construct((CDocument*)j, 0u);
         *(int*)((nint)j + 61884 + 4) = 0;
         *(int*)((nint)j + 61884 + 8) = 0;
         *(int*)((nint)j + 61884 + 16) = 0;
@@ -635,7 +635,7 @@ internal partial class Module1
         *(int*)((nint)j + 68552) = 0;
     }
 
-    internal static unsafe void abc(CDocument* j, uint A_0)
+    internal static unsafe void Construct(CDocument* j, uint reserved)
     {
         *(int*)((nint)j + 8) = 0;
         *(int*)((nint)j + 28) = 0;
@@ -659,16 +659,16 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// When aaz returns an object, the chooser opens in statistics-test mode. Otherwise the work
-    /// goes to abw.
+    /// When GetActiveDocument returns a document, the chooser opens in statistics-test mode. Otherwise the
+    /// work goes to ShowGrinding.
     /// </summary>
-    internal static unsafe void abe(CMainFrame* j)
+    internal static unsafe void OnStatTests(CMainFrame* j)
     {
-        if (aaz(j) != null)
+        if (GetActiveDocument(j) != null)
         {
-            aaw(j, true);
+            ShowChoiceFilterForm(j, true);
             return;
         }
-        abw(j);
+        ShowGrinding(j);
     }
 }

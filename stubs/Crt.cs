@@ -1,6 +1,6 @@
 // Stand-in for the C runtime and C++ library that the native code links: operator new and delete on a heap
-// in the low 4 GB (the code keeps some addresses in 32-bit ints), memmove, _atexit_m, free (aqn), the
-// std::string internals (std.basic_string, ago, agp), gcroot and the msclr delegate map (delegate_proxy_factory).
+// in the low 4 GB (the code keeps some addresses in 32-bit ints), memmove, _atexit_m, free, the std::string
+// internals (std.basic_string, Assign, Tidy), gcroot and the msclr delegate map (delegate_proxy_factory).
 using System;
 using System.Runtime.InteropServices;
 
@@ -67,7 +67,7 @@ namespace DorreRia
         /// <summary>
         /// free, with the address in an int.
         /// </summary>
-        internal static unsafe void aqn(int p)
+        internal static unsafe void free(int p)
         {
             delete((void*)(uint)p);
         }
@@ -83,7 +83,7 @@ namespace DorreRia
         /// <summary>
         /// _Tidy: frees a heap buffer when built, keeping its first newSize characters inline.
         /// </summary>
-        internal static unsafe void agp(std.basic_string* j, bool built, uint newSize)
+        internal static unsafe void Tidy(std.basic_string* j, bool built, uint newSize)
         {
             if (built && *(uint*)((nint)j + 20) >= 16U)
             {
@@ -102,13 +102,13 @@ namespace DorreRia
         /// <summary>
         /// assign(ptr, count).
         /// </summary>
-        internal static unsafe std.basic_string* ago(std.basic_string* j, sbyte* ptr, uint count)
+        internal static unsafe std.basic_string* Assign(std.basic_string* j, sbyte* ptr, uint count)
         {
             if (count > *(uint*)((nint)j + 20))
             {
                 sbyte* heap = (sbyte*)@new(count + 1U);
                 memmove(heap, ptr, count);
-                agp(j, true, 0U);
+                Tidy(j, true, 0U);
                 *(uint*)j = (uint)(nint)heap;
                 *(uint*)((nint)j + 20) = count;
             }
@@ -124,14 +124,14 @@ namespace DorreRia
         /// <summary>
         /// assign(right, pos, count).
         /// </summary>
-        internal static unsafe std.basic_string* ago(std.basic_string* j, std.basic_string* right, uint pos, uint count)
+        internal static unsafe std.basic_string* Assign(std.basic_string* j, std.basic_string* right, uint pos, uint count)
         {
             uint size = *(uint*)((nint)right + 16);
             if (pos > size)
             {
                 throw new ArgumentOutOfRangeException(nameof(pos));
             }
-            return ago(j, StringChars(right) + pos, Math.Min(count, size - pos));
+            return Assign(j, StringChars(right) + pos, Math.Min(count, size - pos));
         }
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for MFC, on Windows Forms: the class types the native code names, the module state, the Afx
-// exceptions, CPtrList (apn, AddTail), the frame base calls (aqx, ara, arh, apk) and a frame window that
-// builds its menu and dispatches commands, posted messages, timers and mouse downs through the message map.
+// exceptions, CPtrList (Destruct, AddTail), the frame base calls (GetMDIFrameWndClass, PreCreateWindow, Destruct,
+// Default) and a frame window that builds its menu and dispatches commands, posted messages, timers and mouse
+// downs through the message map.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -94,7 +95,7 @@ namespace DorreRia
         /// <summary>
         /// CMDIFrameWnd's runtime class.
         /// </summary>
-        internal static unsafe CRuntimeClass* aqx()
+        internal static unsafe CRuntimeClass* GetMDIFrameWndClass()
         {
             return frameClass != null ? frameClass : frameClass = (CRuntimeClass*)@new(24U);
         }
@@ -102,7 +103,7 @@ namespace DorreRia
         /// <summary>
         /// CMDIFrameWnd::PreCreateWindow: the base frame accepts every create structure.
         /// </summary>
-        internal static unsafe int ara(CMDIFrameWnd* j, tagCREATESTRUCTW* cs)
+        internal static unsafe int PreCreateWindow(CMDIFrameWnd* j, tagCREATESTRUCTW* cs)
         {
             return 1;
         }
@@ -110,7 +111,7 @@ namespace DorreRia
         /// <summary>
         /// CFrameWnd's destructor: destroys the window.
         /// </summary>
-        internal static unsafe void arh(CFrameWnd* j)
+        internal static unsafe void Destruct(CFrameWnd* j)
         {
             Control.FromHandle(*(IntPtr*)((nint)j + 32))?.Dispose();
             *(IntPtr*)((nint)j + 32) = IntPtr.Zero;
@@ -119,14 +120,14 @@ namespace DorreRia
         /// <summary>
         /// CWnd::Default: the frame window has already given the message its default handling.
         /// </summary>
-        internal static unsafe void apk(CWnd* j)
+        internal static unsafe void Default(CWnd* j)
         {
         }
 
         /// <summary>
-        /// CPtrList::RemoveAll: frees the nodes, not the data they point at.
+        /// CPtrList's destructor (RemoveAll): frees the nodes, not the data they point at.
         /// </summary>
-        internal static unsafe void apn(CPtrList* j)
+        internal static unsafe void Destruct(CPtrList* j)
         {
             CPtrList.CNode* node = *(CPtrList.CNode**)((nint)j + 4);
             while (node != null)

@@ -59,13 +59,13 @@ public unsafe class DataTests
     public void MissingFileOrLineNotOfNumbersIsReportedAndKeepsTheDocument()
     {
         App.Open(App.DataFile(130, i => 100));
-        CDataRecordDoc* doc = Module1.aaz(App.Frame);
+        CDataRecordDoc* doc = Module1.GetActiveDocument(App.Frame);
         App.Open("/nonexistent/data.txt");
         Assert.StartsWith("Cannot read /nonexistent/data.txt", App.Info);
         string bad = Path.GetTempFileName();
         File.WriteAllLines(bad, new[] { "20200101 0 1 2 3 4 1", "20200102 x 1 2 3 4 1" });
         App.Open(bad);
         Assert.Equal(bad + ", line 2: not numbers.", App.Info);
-        Assert.True(doc == Module1.aaz(App.Frame));
+        Assert.True(doc == Module1.GetActiveDocument(App.Frame));
     }
 }

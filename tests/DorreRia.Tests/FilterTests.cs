@@ -38,7 +38,7 @@ public unsafe class FilterTests
             *(double*)((nint)Module1.pManagement + 424 + i * 8) = 10 * (i + 1) * (i + 1);
         }
         *(int*)((nint)Module1.pManagement + 376) = 8;
-        Module1.apw(Module1.pCalcFilter, type, coef, alt, mra);
+        Module1.ApplyFilter(Module1.pCalcFilter, type, coef, alt, mra);
         double* y = (double*)((nint)Module1.pCalcFilter + 8);
         Assert.Equal(count, *(int*)Module1.pCalcFilter);
         Assert.Equal(first, y[0], 9);

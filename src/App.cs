@@ -249,8 +249,7 @@ internal partial class Module1
     [SecuritySafeCritical]
     internal static unsafe CMainFrame.delegate_proxy_type Target(gcroot<CMainFrame.delegate_proxy_type>* j)
     {
-        GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
-        return (CMainFrame.delegate_proxy_type)gchandle.Target;
+        return (CMainFrame.delegate_proxy_type)GCHandle.FromIntPtr(new IntPtr(*(int*)j)).Target;
     }
 
     private static unsafe DownloadForm DownloadFormAt(CMainFrame* j, int slot)

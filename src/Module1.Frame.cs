@@ -181,7 +181,7 @@ internal partial class Module1
             *(double*)cursor = 0.0;
             *(double*)((nint)cursor + 32768) = 0.0;
             cursor = (CManagement*)((nint)cursor + 8);
-            remaining = remaining - 1u;
+            remaining--;
         } while (remaining > 0u);
         // The two running sums are reset here, before the list is checked. An empty list therefore
         // still leaves them at zero.
@@ -220,10 +220,10 @@ internal partial class Module1
             StockInfo10* p = (StockInfo10*)node->data;
             // Base-10 log of the close after dividing by the running factor. A zero or negative
             // price gives -infinity or NaN, and that value spreads into the sums.
-            double logClose = Math.Log10((double)(*(float*)((nint)p + 20) / scale));
+            double logClose = Math.Log10(*(float*)((nint)p + 20) / scale);
             // Mean of four log prices, the three other fields plus the close. Prices 10, 10, 100
             // and 100 give (1 + 1 + 2 + 2) * 0.25 = 1.5.
-            double logAverage = (Math.Log10((double)(*(float*)((nint)p + 12) / scale)) + Math.Log10((double)(*(float*)((nint)p + 8) / scale)) + Math.Log10((double)(*(float*)((nint)p + 16) / scale)) + logClose) * 0.25;
+            double logAverage = (Math.Log10(*(float*)((nint)p + 12) / scale) + Math.Log10(*(float*)((nint)p + 8) / scale) + Math.Log10(*(float*)((nint)p + 16) / scale) + logClose) * 0.25;
             // The factor is updated only after this record's prices are scaled. A factor of 2 on
             // day 0 therefore halves prices from day 1 on, not day 0.
             scale = *(float*)((nint)p + 24) * scale;
@@ -408,12 +408,9 @@ internal partial class Module1
         Assign((gcroot<DownloadDlg.UpdateDataForm>*)((nint)j + 1612), new DownloadDlg.UpdateDataForm());
         // Only the ASCII parsing, auto-download and update forms are reparented to the frame
         // window. The others stay top-level.
-        IntPtr handle = Target((gcroot<DownloadDlg.ParseASCIIForm>*)((nint)j + 1592)).Handle;
-        SetParent((HWND__*)handle.ToPointer(), parentWindow);
-        handle = Target((gcroot<DownloadDlg.AutoDownLoadForm>*)((nint)j + 1588)).Handle;
-        SetParent((HWND__*)handle.ToPointer(), parentWindow);
-        handle = Target((gcroot<DownloadDlg.UpdateDataForm>*)((nint)j + 1612)).Handle;
-        SetParent((HWND__*)handle.ToPointer(), parentWindow);
+        SetParent((HWND__*)Target((gcroot<DownloadDlg.ParseASCIIForm>*)((nint)j + 1592)).Handle.ToPointer(), parentWindow);
+        SetParent((HWND__*)Target((gcroot<DownloadDlg.AutoDownLoadForm>*)((nint)j + 1588)).Handle.ToPointer(), parentWindow);
+        SetParent((HWND__*)Target((gcroot<DownloadDlg.UpdateDataForm>*)((nint)j + 1612)).Handle.ToPointer(), parentWindow);
         // Most events below are static members of the form classes. Each call to this method adds
         // another subscription, so a handler would run once for every time it was attached.
         Target((gcroot<XPlainDlg.XPlainForm00>*)((nint)j + 1560)).button1.Click += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick00;

@@ -78,7 +78,7 @@ namespace DorreRia
         internal static unsafe void Construct(CPortfolioDataDlg* j, uint reserved) { Construct((CDialog*)j, 0U); Construct((CWnd*)((IntPtr)j + 1740), 0U); Construct((CWnd*)((IntPtr)j + 1856), 0U); Construct((CWnd*)((IntPtr)j + 1972), 0U); Construct((CWnd*)((IntPtr)j + 2088), 0U); Construct((CWnd*)((IntPtr)j + 2204), 0U); Construct((CWnd*)((IntPtr)j + 2320), 0U); }
         internal static unsafe void OnPostParseAscii(CMainFrame* j) { PostMessageW(*(int*)((IntPtr)j + 32), 273U, 32785U, 0); }
         internal static unsafe void OnPostUpdateData(CMainFrame* j) { PostMessageW(*(int*)((IntPtr)j + 32), 273U, 32786U, 0); }
-        internal static unsafe void OnToggleFlag(CMainFrame* j) { *(bool*)((IntPtr)j + 492) = *(bool*)((IntPtr)j + 492) == false; Invalidate(j); }
+        internal static unsafe void OnToggleFlag(CMainFrame* j) { *(bool*)((IntPtr)j + 492) = !*(bool*)((IntPtr)j + 492); Invalidate(j); }
         internal static unsafe void OnLButtonDown(CMainFrame* j, uint nFlags, CPoint point) { Default((CWnd*)j); }
         internal static unsafe void OnRButtonDown(CMainFrame* j, uint nFlags, CPoint point) { Default((CWnd*)j); }
         internal static unsafe void OnGreetingGetStarted(CMainFrame* j) { OnButtonClick(pMainFrame, 1); }
@@ -98,22 +98,22 @@ namespace DorreRia
             *(int*)((IntPtr)j + 16) = 0;
             *(int*)((IntPtr)j + 20) = 0;
             Tidy(j, false, 0U);
-            uint num;
+            uint length;
             if (*_Ptr == 0)
             {
-                num = 0U;
+                length = 0U;
             }
             else
             {
-                sbyte* ptr = _Ptr;
+                sbyte* end = _Ptr;
                 do
                 {
-                    ptr += 1 / sizeof(sbyte);
+                    end++;
                 }
-                while (*ptr != 0);
-                num = (uint)(ptr - _Ptr);
+                while (*end != 0);
+                length = (uint)(end - _Ptr);
             }
-            Assign(j, _Ptr, num);
+            Assign(j, _Ptr, length);
             return j;
         }
         internal unsafe static void Destruct(std.basic_string* j)
@@ -139,8 +139,7 @@ namespace DorreRia
         [SecurityCritical]
         internal unsafe static void Destruct(gcroot<XPlainDlg.XPlainForm00>* j)
         {
-            GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
-            gchandle.Free();
+            GCHandle.FromIntPtr(new IntPtr(*(int*)j)).Free();
             *(int*)j = 0;
         }
         [DebuggerStepThrough]
@@ -154,8 +153,7 @@ namespace DorreRia
         [SecuritySafeCritical]
         internal unsafe static XPlainDlg.XPlainForm00 Target(gcroot<XPlainDlg.XPlainForm00>* j)
         {
-            GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
-            return (XPlainDlg.XPlainForm00)gchandle.Target;
+            return (XPlainDlg.XPlainForm00)GCHandle.FromIntPtr(new IntPtr(*(int*)j)).Target;
         }
         [DebuggerStepThrough]
         [SecuritySafeCritical]
@@ -168,8 +166,7 @@ namespace DorreRia
         [SecurityCritical]
         internal unsafe static void Destruct(bn* j)
         {
-            GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
-            gchandle.Free();
+            GCHandle.FromIntPtr(new IntPtr(*(int*)j)).Free();
             *(int*)j = 0;
         }
         [SecuritySafeCritical]
@@ -183,8 +180,7 @@ namespace DorreRia
         [DebuggerStepThrough]
         internal unsafe static void Destruct(gcroot<GreetingDlg.GreetingForm>* j)
         {
-            GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
-            gchandle.Free();
+            GCHandle.FromIntPtr(new IntPtr(*(int*)j)).Free();
             *(int*)j = 0;
         }
         [SecurityCritical]
@@ -198,8 +194,7 @@ namespace DorreRia
         [SecuritySafeCritical]
         internal unsafe static GreetingDlg.GreetingForm Target(gcroot<GreetingDlg.GreetingForm>* j)
         {
-            GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
-            return (GreetingDlg.GreetingForm)gchandle.Target;
+            return (GreetingDlg.GreetingForm)GCHandle.FromIntPtr(new IntPtr(*(int*)j)).Target;
         }
         [SecuritySafeCritical]
         [DebuggerStepThrough]
@@ -212,8 +207,7 @@ namespace DorreRia
         [SecurityCritical]
         internal unsafe static void Destruct(gcroot<GreetingDlg.GrindingForm>* j)
         {
-            GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
-            gchandle.Free();
+            GCHandle.FromIntPtr(new IntPtr(*(int*)j)).Free();
             *(int*)j = 0;
         }
         [SecurityCritical]
@@ -227,8 +221,7 @@ namespace DorreRia
         [SecuritySafeCritical]
         internal unsafe static GreetingDlg.GrindingForm Target(gcroot<GreetingDlg.GrindingForm>* j)
         {
-            GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
-            return (GreetingDlg.GrindingForm)gchandle.Target;
+            return (GreetingDlg.GrindingForm)GCHandle.FromIntPtr(new IntPtr(*(int*)j)).Target;
         }
         [SecuritySafeCritical]
         [DebuggerStepThrough]
@@ -241,8 +234,7 @@ namespace DorreRia
         [SecurityCritical]
         internal unsafe static void Destruct(gcroot<GreetingDlg.InformatForm>* j)
         {
-            GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
-            gchandle.Free();
+            GCHandle.FromIntPtr(new IntPtr(*(int*)j)).Free();
             *(int*)j = 0;
         }
         [DebuggerStepThrough]
@@ -256,8 +248,7 @@ namespace DorreRia
         [SecuritySafeCritical]
         internal unsafe static GreetingDlg.InformatForm Target(gcroot<GreetingDlg.InformatForm>* j)
         {
-            GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
-            return (GreetingDlg.InformatForm)gchandle.Target;
+            return (GreetingDlg.InformatForm)GCHandle.FromIntPtr(new IntPtr(*(int*)j)).Target;
         }
         [DebuggerStepThrough]
         [SecuritySafeCritical]
@@ -270,15 +261,13 @@ namespace DorreRia
         [DebuggerStepThrough]
         internal unsafe static void Destruct(gcroot<CalcFilters.Test0>* j)
         {
-            GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
-            gchandle.Free();
+            GCHandle.FromIntPtr(new IntPtr(*(int*)j)).Free();
             *(int*)j = 0;
         }
         [SecuritySafeCritical]
         internal unsafe static Test0 Target(gcroot<CalcFilters.Test0>* j)
         {
-            GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
-            return (Test0)gchandle.Target;
+            return (Test0)GCHandle.FromIntPtr(new IntPtr(*(int*)j)).Target;
         }
         [SecuritySafeCritical]
         [DebuggerStepThrough]
@@ -291,8 +280,7 @@ namespace DorreRia
         [SecurityCritical]
         internal unsafe static void Destruct(gcroot<CalcFilters.ChoiceFilterForm>* j)
         {
-            GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
-            gchandle.Free();
+            GCHandle.FromIntPtr(new IntPtr(*(int*)j)).Free();
             *(int*)j = 0;
         }
         [DebuggerStepThrough]
@@ -306,8 +294,7 @@ namespace DorreRia
         [SecuritySafeCritical]
         internal unsafe static CalcFilters.ChoiceFilterForm Target(gcroot<CalcFilters.ChoiceFilterForm>* j)
         {
-            GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
-            return (CalcFilters.ChoiceFilterForm)gchandle.Target;
+            return (CalcFilters.ChoiceFilterForm)GCHandle.FromIntPtr(new IntPtr(*(int*)j)).Target;
         }
         [DebuggerStepThrough]
         [SecuritySafeCritical]
@@ -320,8 +307,7 @@ namespace DorreRia
         [SecurityCritical]
         internal unsafe static void Destruct(gcroot<DownloadDlg.AutoDownLoadForm>* j)
         {
-            GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
-            gchandle.Free();
+            GCHandle.FromIntPtr(new IntPtr(*(int*)j)).Free();
             *(int*)j = 0;
         }
         [SecurityCritical]
@@ -335,8 +321,7 @@ namespace DorreRia
         [SecuritySafeCritical]
         internal unsafe static DownloadDlg.AutoDownLoadForm Target(gcroot<DownloadDlg.AutoDownLoadForm>* j)
         {
-            GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
-            return (DownloadDlg.AutoDownLoadForm)gchandle.Target;
+            return (DownloadDlg.AutoDownLoadForm)GCHandle.FromIntPtr(new IntPtr(*(int*)j)).Target;
         }
         [SecuritySafeCritical]
         [DebuggerStepThrough]
@@ -349,8 +334,7 @@ namespace DorreRia
         [DebuggerStepThrough]
         internal unsafe static void Destruct(gcroot<DownloadDlg.ParseASCIIForm>* j)
         {
-            GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
-            gchandle.Free();
+            GCHandle.FromIntPtr(new IntPtr(*(int*)j)).Free();
             *(int*)j = 0;
         }
         [SecurityCritical]
@@ -364,8 +348,7 @@ namespace DorreRia
         [SecuritySafeCritical]
         internal unsafe static DownloadDlg.ParseASCIIForm Target(gcroot<DownloadDlg.ParseASCIIForm>* j)
         {
-            GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
-            return (DownloadDlg.ParseASCIIForm)gchandle.Target;
+            return (DownloadDlg.ParseASCIIForm)GCHandle.FromIntPtr(new IntPtr(*(int*)j)).Target;
         }
         [SecuritySafeCritical]
         [DebuggerStepThrough]
@@ -378,8 +361,7 @@ namespace DorreRia
         [DebuggerStepThrough]
         internal unsafe static void Destruct(gcroot<DownloadDlg.DownloadInDayDataForm>* j)
         {
-            GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
-            gchandle.Free();
+            GCHandle.FromIntPtr(new IntPtr(*(int*)j)).Free();
             *(int*)j = 0;
         }
         [DebuggerStepThrough]
@@ -393,8 +375,7 @@ namespace DorreRia
         [SecuritySafeCritical]
         internal unsafe static DownloadDlg.DownloadInDayDataForm Target(gcroot<DownloadDlg.DownloadInDayDataForm>* j)
         {
-            GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
-            return (DownloadDlg.DownloadInDayDataForm)gchandle.Target;
+            return (DownloadDlg.DownloadInDayDataForm)GCHandle.FromIntPtr(new IntPtr(*(int*)j)).Target;
         }
         [SecuritySafeCritical]
         [DebuggerStepThrough]
@@ -407,8 +388,7 @@ namespace DorreRia
         [DebuggerStepThrough]
         internal unsafe static void Destruct(gcroot<DownloadDlg.DownloadDailyDataForm>* j)
         {
-            GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
-            gchandle.Free();
+            GCHandle.FromIntPtr(new IntPtr(*(int*)j)).Free();
             *(int*)j = 0;
         }
         [SecurityCritical]
@@ -422,8 +402,7 @@ namespace DorreRia
         [SecuritySafeCritical]
         internal unsafe static DownloadDlg.DownloadDailyDataForm Target(gcroot<DownloadDlg.DownloadDailyDataForm>* j)
         {
-            GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
-            return (DownloadDlg.DownloadDailyDataForm)gchandle.Target;
+            return (DownloadDlg.DownloadDailyDataForm)GCHandle.FromIntPtr(new IntPtr(*(int*)j)).Target;
         }
         [DebuggerStepThrough]
         [SecuritySafeCritical]
@@ -436,8 +415,7 @@ namespace DorreRia
         [DebuggerStepThrough]
         internal unsafe static void Destruct(gcroot<DownloadDlg.DownloadHistlDataForm>* j)
         {
-            GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
-            gchandle.Free();
+            GCHandle.FromIntPtr(new IntPtr(*(int*)j)).Free();
             *(int*)j = 0;
         }
         [DebuggerStepThrough]
@@ -451,8 +429,7 @@ namespace DorreRia
         [SecuritySafeCritical]
         internal unsafe static DownloadDlg.DownloadHistlDataForm Target(gcroot<DownloadDlg.DownloadHistlDataForm>* j)
         {
-            GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
-            return (DownloadDlg.DownloadHistlDataForm)gchandle.Target;
+            return (DownloadDlg.DownloadHistlDataForm)GCHandle.FromIntPtr(new IntPtr(*(int*)j)).Target;
         }
         [SecuritySafeCritical]
         [DebuggerStepThrough]
@@ -465,8 +442,7 @@ namespace DorreRia
         [SecurityCritical]
         internal unsafe static void Destruct(gcroot<DownloadDlg.DownloadFundlDataForm>* j)
         {
-            GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
-            gchandle.Free();
+            GCHandle.FromIntPtr(new IntPtr(*(int*)j)).Free();
             *(int*)j = 0;
         }
         [SecurityCritical]
@@ -488,8 +464,7 @@ namespace DorreRia
         [SecurityCritical]
         internal unsafe static void Destruct(gcroot<DownloadDlg.UpdateDataForm>* j)
         {
-            GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
-            gchandle.Free();
+            GCHandle.FromIntPtr(new IntPtr(*(int*)j)).Free();
             *(int*)j = 0;
         }
         [DebuggerStepThrough]
@@ -503,8 +478,7 @@ namespace DorreRia
         [SecuritySafeCritical]
         internal unsafe static DownloadDlg.UpdateDataForm Target(gcroot<DownloadDlg.UpdateDataForm>* j)
         {
-            GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
-            return (DownloadDlg.UpdateDataForm)gchandle.Target;
+            return (DownloadDlg.UpdateDataForm)GCHandle.FromIntPtr(new IntPtr(*(int*)j)).Target;
         }
         internal unsafe static CMainFrame.delegate_proxy_type GetProxy(msclr.delegate_map.@internal.delegate_proxy_factory<CMainFrame>* j, CMainFrame* pNativeTarget)
         {
@@ -519,33 +493,32 @@ namespace DorreRia
         {
             if ((uint)*(int*)((IntPtr)_Right + 20) < 16U)
             {
-                uint num = (uint)(*(int*)((IntPtr)_Right + 16) + 1 / sizeof(sbyte));
-                if (num != 0U)
+                uint count = (uint)(*(int*)((IntPtr)_Right + 16) + 1);
+                if (count != 0U)
                 {
-                    memmove(j, _Right, num);
+                    memmove(j, _Right, count);
                 }
             }
             else
             {
-                sbyte** ptr = (sbyte**)j;
-                bool flag = false;
+                bool constructed = false;
                 try
                 {
                     if (j == null)
                     {
-                        flag = true;
+                        constructed = true;
                     }
                     else
                     {
                         *(int*)j = *(int*)_Right;
-                        flag = true;
+                        constructed = true;
                     }
                 }
                 finally
                 {
-                    if (!flag)
+                    if (!constructed)
                     {
-                        delete((void*)ptr, j);
+                        delete(j, j);
                     }
                 }
                 *(int*)_Right = 0;

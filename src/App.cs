@@ -178,11 +178,11 @@ internal partial class Module1
             case 51:
                 {
                     CalcFilters.ChoiceFilterForm chooser = Target((gcroot<CalcFilters.ChoiceFilterForm>*)((nint)j + 1584));
-                    g_nFilterTyp = chooser.comboBox1.SelectedIndex;
-                    g_nFilterCoef = (int)chooser.numericUpDown1.Value;
-                    g_bUseAlt = chooser.checkBox1.Checked;
+                    g_nFilterTyp = chooser.typeBox.SelectedIndex;
+                    g_nFilterCoef = (int)chooser.coefBox.Value;
+                    g_bUseAlt = chooser.altBox.Checked;
                     chooser.Close();
-                    RunFilter(j, g_nFilterTyp, chooser.checkBox2.Checked);
+                    RunFilter(j, g_nFilterTyp, chooser.mraBox.Checked);
                     break;
                 }
             case 52:
@@ -192,7 +192,7 @@ internal partial class Module1
                 OnAutoDownload(j);
                 break;
             case 56:
-                OpenDataFile(j, Target((gcroot<DownloadDlg.ParseASCIIForm>*)((nint)j + 1592)).textBox1.Text);
+                OpenDataFile(j, Target((gcroot<DownloadDlg.ParseASCIIForm>*)((nint)j + 1592)).fileBox.Text);
                 break;
             case 58:
             case 60:
@@ -200,7 +200,7 @@ internal partial class Module1
             case 64:
                 {
                     int k = (nCode - 58) / 2;
-                    DownloadQuotes(j, new[] { "daily", "intraday", "historical", "fundamental" }[k], DownloadFormAt(j, new[] { 1600, 1596, 1604, 1608 }[k]).textBox1.Text.Trim());
+                    DownloadQuotes(j, new[] { "daily", "intraday", "historical", "fundamental" }[k], DownloadFormAt(j, new[] { 1600, 1596, 1604, 1608 }[k]).symbolBox.Text.Trim());
                     break;
                 }
         }
@@ -285,7 +285,7 @@ internal partial class Module1
     private static unsafe void Report(CMainFrame* j, string text)
     {
         InformatForm form = Target((gcroot<GreetingDlg.InformatForm>*)((nint)j + 1576));
-        form.textBox1.Text = text;
+        form.reportBox.Text = text;
         form.Show();
         form.BringToFront();
     }

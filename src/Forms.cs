@@ -98,11 +98,11 @@ namespace GreetingDlg
     {
         public static event EventHandler ClickEventDisp, ClickEventView;
         public static event EventHandler HelpEvent1, HelpEvent2, HelpEvent3, HelpEvent4, HelpEvent5, HelpEvent6, HelpEvent7, HelpEvent8;
-        public TextBox textBox1;
+        public TextBox reportBox;
 
         public InformatForm() : base("Information")
         {
-            textBox1 = Add(new TextBox { Multiline = true, ReadOnly = true, Size = new Size(280, 90) });
+            reportBox = Add(new TextBox { Multiline = true, ReadOnly = true, Size = new Size(280, 90) });
             Add("Disp", (s, e) => ClickEventDisp?.Invoke(s, e));
             Add("View", (s, e) => ClickEventView?.Invoke(s, e));
             Add("Help 1", (s, e) => HelpEvent1?.Invoke(s, e));
@@ -122,11 +122,11 @@ namespace DownloadDlg
     internal class ParseASCIIForm : DlgForm
     {
         public static event EventHandler ClickEventParseASCII, ClickEventHelpTopics;
-        public TextBox textBox1;
+        public TextBox fileBox;
 
         public ParseASCIIForm() : base("Parse ASCII")
         {
-            textBox1 = AddBox("Data file");
+            fileBox = AddBox("Data file");
             Add("Parse", (s, e) => ClickEventParseASCII?.Invoke(s, e));
             Add("Help topics", (s, e) => ClickEventHelpTopics?.Invoke(s, e));
         }
@@ -149,11 +149,11 @@ namespace DownloadDlg
     /// </summary>
     internal class DownloadForm : DlgForm
     {
-        public TextBox textBox1;
+        public TextBox symbolBox;
 
         internal DownloadForm(string text, EventHandler download, EventHandler helpTopics) : base(text)
         {
-            textBox1 = AddBox("Symbol");
+            symbolBox = AddBox("Symbol");
             Add("Download", download);
             Add("Help topics", helpTopics);
         }
@@ -202,19 +202,19 @@ namespace CalcFilters
     {
         public event EventHandler ClickEventSelect, ClickEventCancel, ClickEventHelpTopics;
         public bool m_bIsStatTest;
-        public ComboBox comboBox1;
-        public NumericUpDown numericUpDown1;
-        public CheckBox checkBox1, checkBox2;
+        public ComboBox typeBox;
+        public NumericUpDown coefBox;
+        public CheckBox altBox, mraBox;
 
         public ChoiceFilterForm() : base("Choose a filter")
         {
-            comboBox1 = Add(new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 200 });
-            comboBox1.Items.AddRange(new object[] { "Simple moving average", "Exponential", "Linearly weighted", "Triangular" });
-            comboBox1.SelectedIndex = 0;
+            typeBox = Add(new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 200 });
+            typeBox.Items.AddRange(new object[] { "Simple moving average", "Exponential", "Linearly weighted", "Triangular" });
+            typeBox.SelectedIndex = 0;
             Add(new Label { Text = "Days (MRA: level)", AutoSize = true });
-            numericUpDown1 = Add(new NumericUpDown { Minimum = 1, Maximum = 4096, Value = 10 });
-            checkBox1 = Add(new CheckBox { Text = "Close, not the average price", AutoSize = true });
-            checkBox2 = Add(new CheckBox { Text = "MRA (Haar approximation)", AutoSize = true });
+            coefBox = Add(new NumericUpDown { Minimum = 1, Maximum = 4096, Value = 10 });
+            altBox = Add(new CheckBox { Text = "Close, not the average price", AutoSize = true });
+            mraBox = Add(new CheckBox { Text = "MRA (Haar approximation)", AutoSize = true });
             Add("Select", (s, e) => ClickEventSelect?.Invoke(s, e));
             Add("Cancel", (s, e) => ClickEventCancel?.Invoke(s, e));
             Add("Help topics", (s, e) => ClickEventHelpTopics?.Invoke(s, e));

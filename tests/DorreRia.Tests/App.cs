@@ -83,5 +83,5 @@ internal static unsafe class App
 
     internal static void Open(string path) => Ui(() => Module1.OpenDataFile(Frame, path));
 
-    internal static string Info => Ui(() => ((GreetingDlg.InformatForm)Slot(1576)).textBox1.Text);
+    internal static string Info => Ui(() => ((GreetingDlg.InformatForm)Slot(1576)).reportBox.Text);
 }

@@ -16,7 +16,7 @@ public unsafe class DataTests
         Func<int, double> logAverage = i => (Math.Log10((float)(price(i) + 1)) + Math.Log10((float)(price(i) - 1)) + 2 * Math.Log10((float)price(i))) * 0.25;
         double[] changes = Enumerable.Range(1, 299).Select(i => logAverage(i - 1) - logAverage(i)).ToArray();
         App.Menu("Parse ASCII");
-        App.Ui(() => ((DownloadDlg.ParseASCIIForm)App.Slot(1592)).textBox1.Text = App.DataFile(300, price));
+        App.Ui(() => ((DownloadDlg.ParseASCIIForm)App.Slot(1592)).fileBox.Text = App.DataFile(300, price));
         App.Click(1592, "Parse");
         App.Menu("Information");
         App.Click(1576, "Disp");

@@ -11,7 +11,7 @@ public unsafe class DownloadTests
 
     private static void Download(int slot, string symbol)
     {
-        App.Ui(() => ((DownloadDlg.DownloadForm)App.Slot(slot)).textBox1.Text = symbol);
+        App.Ui(() => ((DownloadDlg.DownloadForm)App.Slot(slot)).symbolBox.Text = symbol);
         App.Click(slot, "Download");
     }
 

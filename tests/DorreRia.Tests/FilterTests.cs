@@ -11,11 +11,11 @@ public unsafe class FilterTests
         Func<int, double> price = i => 100 + i % 7;
         App.Open(App.DataFile(200, price));
         double last = Enumerable.Range(190, 10).Average(i => (Math.Log10((float)(price(i) + 1)) + Math.Log10((float)(price(i) - 1)) + 2 * Math.Log10((float)price(i))) * 0.25);
-        App.Ui(() => ((GreetingDlg.InformatForm)App.Slot(1576)).textBox1.Text = "");
+        App.Ui(() => ((GreetingDlg.InformatForm)App.Slot(1576)).reportBox.Text = "");
         App.Click(1568, "Get started");
         App.ClickModal(1572, "LP filters");
         App.WaitFor(() => App.Shown(1584));
-        App.Ui(() => ((CalcFilters.ChoiceFilterForm)App.Slot(1584)).numericUpDown1.Value = 10);
+        App.Ui(() => ((CalcFilters.ChoiceFilterForm)App.Slot(1584)).coefBox.Value = 10);
         App.Click(1584, "Select");
         App.WaitFor(() => App.Info.Length > 0);
         Assert.Equal(FormattableString.Invariant($"Filtered values: 191\r\nLast value: {last:G6}"), App.Info);

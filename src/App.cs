@@ -54,34 +54,34 @@ internal partial class Module1
         pManagement = (CManagement*)@new(3437640U);
         pCalcFilter = (CCalcFilter*)@new((uint)sizeof(CCalcFilter));
         RegisterReleaseBuffers();
-        CMainFrame* j = (CMainFrame*)@new((uint)sizeof(CMainFrame));
-        pMainFrame = j;
-        Construct((gcroot<XPlainDlg.XPlainForm00>*)((nint)j + 1560));
-        Construct((bn*)((nint)j + 1564));
-        Construct((gcroot<GreetingDlg.GreetingForm>*)((nint)j + 1568));
-        Construct((gcroot<GreetingDlg.GrindingForm>*)((nint)j + 1572));
-        Construct((gcroot<GreetingDlg.InformatForm>*)((nint)j + 1576));
-        Construct((gcroot<CalcFilters.Test0>*)((nint)j + 1580));
-        Construct((gcroot<CalcFilters.ChoiceFilterForm>*)((nint)j + 1584));
-        Construct((gcroot<DownloadDlg.AutoDownLoadForm>*)((nint)j + 1588));
-        Construct((gcroot<DownloadDlg.ParseASCIIForm>*)((nint)j + 1592));
-        Construct((gcroot<DownloadDlg.DownloadInDayDataForm>*)((nint)j + 1596));
-        Construct((gcroot<DownloadDlg.DownloadDailyDataForm>*)((nint)j + 1600));
-        Construct((gcroot<DownloadDlg.DownloadHistlDataForm>*)((nint)j + 1604));
-        Construct((gcroot<DownloadDlg.DownloadFundlDataForm>*)((nint)j + 1608));
-        Construct((gcroot<DownloadDlg.UpdateDataForm>*)((nint)j + 1612));
-        Construct((gcroot<CMainFrame.delegate_proxy_type>*)((nint)j + 1620));
+        CMainFrame* pFrame = (CMainFrame*)@new((uint)sizeof(CMainFrame));
+        pMainFrame = pFrame;
+        Construct((gcroot<XPlainDlg.XPlainForm00>*)((nint)pFrame + 1560));
+        Construct((bn*)((nint)pFrame + 1564));
+        Construct((gcroot<GreetingDlg.GreetingForm>*)((nint)pFrame + 1568));
+        Construct((gcroot<GreetingDlg.GrindingForm>*)((nint)pFrame + 1572));
+        Construct((gcroot<GreetingDlg.InformatForm>*)((nint)pFrame + 1576));
+        Construct((gcroot<CalcFilters.Test0>*)((nint)pFrame + 1580));
+        Construct((gcroot<CalcFilters.ChoiceFilterForm>*)((nint)pFrame + 1584));
+        Construct((gcroot<DownloadDlg.AutoDownLoadForm>*)((nint)pFrame + 1588));
+        Construct((gcroot<DownloadDlg.ParseASCIIForm>*)((nint)pFrame + 1592));
+        Construct((gcroot<DownloadDlg.DownloadInDayDataForm>*)((nint)pFrame + 1596));
+        Construct((gcroot<DownloadDlg.DownloadDailyDataForm>*)((nint)pFrame + 1600));
+        Construct((gcroot<DownloadDlg.DownloadHistlDataForm>*)((nint)pFrame + 1604));
+        Construct((gcroot<DownloadDlg.DownloadFundlDataForm>*)((nint)pFrame + 1608));
+        Construct((gcroot<DownloadDlg.UpdateDataForm>*)((nint)pFrame + 1612));
+        Construct((gcroot<CMainFrame.delegate_proxy_type>*)((nint)pFrame + 1620));
         tagCREATESTRUCTW cs = default;
-        PreCreateWindow(j, &cs);
-        LoadFrame((CFrameWnd*)j, &cs, GetMessageMap(j), "DorreRia", FrameMenu);
-        SetFrameFlags(j);
-        CreateForms(j);
-        ShowWindow(*(HWND__**)((nint)j + 32), 3);
+        PreCreateWindow(pFrame, &cs);
+        LoadFrame((CFrameWnd*)pFrame, &cs, GetMessageMap(pFrame), "DorreRia", FrameMenu);
+        SetFrameFlags(pFrame);
+        CreateForms(pFrame);
+        ShowWindow(*(HWND__**)((nint)pFrame + 32), 3);
         if (args.Length > 0)
         {
-            OpenDataFile(j, args[0]);
+            OpenDataFile(pFrame, args[0]);
         }
-        OnGreeting(j);
+        OnGreeting(pFrame);
     }
 
     /// <summary>
@@ -144,55 +144,55 @@ internal partial class Module1
     /// <summary>
     /// The frame's one button handler: every form event arrives here with its code.
     /// </summary>
-    internal static unsafe void OnButtonClick(CMainFrame* j, int nCode)
+    internal static unsafe void OnButtonClick(CMainFrame* pThis, int nCode)
     {
         switch (nCode)
         {
             case 0:
-                Target((gcroot<XPlainDlg.XPlainForm00>*)((nint)j + 1560)).Hide();
+                Target((gcroot<XPlainDlg.XPlainForm00>*)((nint)pThis + 1560)).Hide();
                 break;
             case 1:
-                ShowGrinding(j);
+                ShowGrinding(pThis);
                 break;
             case 2:
             case 5:
-                OnStatTests(j);
+                OnStatTests(pThis);
                 break;
             case 3:
-                PostMessageW(*(HWND__**)((nint)j + 32), 16U, 0U, 0);
+                PostMessageW(*(HWND__**)((nint)pThis + 32), 16U, 0U, 0);
                 break;
             case 4:
-                ShowChoiceFilterForm(j, false);
+                ShowChoiceFilterForm(pThis, false);
                 break;
             case 6:
-                DispReport(j);
+                DispReport(pThis);
                 break;
             case 7:
-                FilterReport(j);
+                FilterReport(pThis);
                 break;
             case 11: case 12: case 13: case 14: case 15: case 16: case 17: case 18:
             case 31: case 32: case 33: case 34: case 35: case 36: case 37: case 38:
             case 53: case 55: case 57: case 59: case 61: case 63: case 65:
-                Target((gcroot<XPlainDlg.XPlainForm00>*)((nint)j + 1560)).Show();
+                Target((gcroot<XPlainDlg.XPlainForm00>*)((nint)pThis + 1560)).Show();
                 break;
             case 51:
                 {
-                    CalcFilters.ChoiceFilterForm chooser = Target((gcroot<CalcFilters.ChoiceFilterForm>*)((nint)j + 1584));
+                    CalcFilters.ChoiceFilterForm chooser = Target((gcroot<CalcFilters.ChoiceFilterForm>*)((nint)pThis + 1584));
                     g_nFilterTyp = chooser.typeBox.SelectedIndex;
                     g_nFilterCoef = (int)chooser.coefBox.Value;
                     g_bUseAlt = chooser.altBox.Checked;
                     chooser.Close();
-                    RunFilter(j, g_nFilterTyp, chooser.mraBox.Checked);
+                    RunFilter(pThis, g_nFilterTyp, chooser.mraBox.Checked);
                     break;
                 }
             case 52:
-                Target((gcroot<CalcFilters.ChoiceFilterForm>*)((nint)j + 1584)).Close();
+                Target((gcroot<CalcFilters.ChoiceFilterForm>*)((nint)pThis + 1584)).Close();
                 break;
             case 54:
-                OnAutoDownload(j);
+                OnAutoDownload(pThis);
                 break;
             case 56:
-                OpenDataFile(j, Target((gcroot<DownloadDlg.ParseASCIIForm>*)((nint)j + 1592)).fileBox.Text);
+                OpenDataFile(pThis, Target((gcroot<DownloadDlg.ParseASCIIForm>*)((nint)pThis + 1592)).fileBox.Text);
                 break;
             case 58:
             case 60:
@@ -200,23 +200,23 @@ internal partial class Module1
             case 64:
                 {
                     int k = (nCode - 58) / 2;
-                    DownloadQuotes(j, new[] { "daily", "intraday", "historical", "fundamental" }[k], DownloadFormAt(j, new[] { 1600, 1596, 1604, 1608 }[k]).symbolBox.Text.Trim());
+                    DownloadQuotes(pThis, new[] { "daily", "intraday", "historical", "fundamental" }[k], DownloadFormAt(pThis, new[] { 1600, 1596, 1604, 1608 }[k]).symbolBox.Text.Trim());
                     break;
                 }
         }
     }
 
-    internal static unsafe void ShowGrinding(CMainFrame* j)
+    internal static unsafe void ShowGrinding(CMainFrame* pThis)
     {
-        Target((gcroot<GreetingDlg.GrindingForm>*)((nint)j + 1572)).Show();
+        Target((gcroot<GreetingDlg.GrindingForm>*)((nint)pThis + 1572)).Show();
     }
 
-    internal static unsafe void Invalidate(CMainFrame* j)
+    internal static unsafe void Invalidate(CMainFrame* pThis)
     {
-        InvalidateRect(*(HWND__**)((nint)j + 32), null, 1);
+        InvalidateRect(*(HWND__**)((nint)pThis + 32), null, 1);
     }
 
-    internal static unsafe CDataRecordDoc* GetActiveDocument(CMainFrame* j)
+    internal static unsafe CDataRecordDoc* GetActiveDocument(CMainFrame* pThis)
     {
         return activeDoc;
     }
@@ -224,94 +224,94 @@ internal partial class Module1
     /// <summary>
     /// Applies g_bAutoDownload: the frame's timer and the auto-download form run while it is on.
     /// </summary>
-    internal static unsafe void ApplyAutoDownload(CMainFrame* j)
+    internal static unsafe void ApplyAutoDownload(CMainFrame* pThis)
     {
-        HWND__* hWnd = *(HWND__**)((nint)j + 32);
+        HWND__* hWnd = *(HWND__**)((nint)pThis + 32);
         CheckMenuItem(hWnd, 32790U, g_bAutoDownload ? 8U : 0U);
         if (g_bAutoDownload)
         {
             SetTimer(hWnd, 1U, 60000U, null);
-            Target((gcroot<DownloadDlg.AutoDownLoadForm>*)((nint)j + 1588)).Show();
+            Target((gcroot<DownloadDlg.AutoDownLoadForm>*)((nint)pThis + 1588)).Show();
             return;
         }
         KillTimer(hWnd, 1U);
-        Target((gcroot<DownloadDlg.AutoDownLoadForm>*)((nint)j + 1588)).Hide();
+        Target((gcroot<DownloadDlg.AutoDownLoadForm>*)((nint)pThis + 1588)).Hide();
     }
 
     [SecurityCritical]
-    internal static unsafe gcroot<CMainFrame.delegate_proxy_type>* Assign(gcroot<CMainFrame.delegate_proxy_type>* j, CMainFrame.delegate_proxy_type t)
+    internal static unsafe gcroot<CMainFrame.delegate_proxy_type>* Assign(gcroot<CMainFrame.delegate_proxy_type>* pThis, CMainFrame.delegate_proxy_type t)
     {
-        GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)j));
+        GCHandle gchandle = GCHandle.FromIntPtr(new IntPtr(*(int*)pThis));
         gchandle.Target = t;
-        return j;
+        return pThis;
     }
 
     [SecuritySafeCritical]
-    internal static unsafe CMainFrame.delegate_proxy_type Target(gcroot<CMainFrame.delegate_proxy_type>* j)
+    internal static unsafe CMainFrame.delegate_proxy_type Target(gcroot<CMainFrame.delegate_proxy_type>* pThis)
     {
-        return (CMainFrame.delegate_proxy_type)GCHandle.FromIntPtr(new IntPtr(*(int*)j)).Target;
+        return (CMainFrame.delegate_proxy_type)GCHandle.FromIntPtr(new IntPtr(*(int*)pThis)).Target;
     }
 
-    private static unsafe DownloadForm DownloadFormAt(CMainFrame* j, int slot)
+    private static unsafe DownloadForm DownloadFormAt(CMainFrame* pThis, int slot)
     {
-        return (DownloadForm)GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)j + slot))).Target;
+        return (DownloadForm)GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)pThis + slot))).Target;
     }
 
-    private static unsafe void OnDownloadForm(CMainFrame* j, uint nID)
+    private static unsafe void OnDownloadForm(CMainFrame* pThis, uint nID)
     {
-        DownloadFormAt(j, 1596 + (int)(nID - 32798U) * 4).Show();
+        DownloadFormAt(pThis, 1596 + (int)(nID - 32798U) * 4).Show();
     }
 
     /// <summary>
     /// Each tick downloads the last symbol's daily data again.
     /// </summary>
-    private static unsafe void OnTimer(CMainFrame* j, uint nIDEvent)
+    private static unsafe void OnTimer(CMainFrame* pThis, uint nIDEvent)
     {
         if (lastSymbol.Length > 0)
         {
-            DownloadQuotes(j, "daily", lastSymbol);
+            DownloadQuotes(pThis, "daily", lastSymbol);
         }
     }
 
-    private static unsafe nint OnFilterDone(CMainFrame* j, uint wParam, int lParam)
+    private static unsafe nint OnFilterDone(CMainFrame* pThis, uint wParam, int lParam)
     {
-        FilterReport(j);
+        FilterReport(pThis);
         return 0;
     }
 
     /// <summary>
     /// Shows a report in the Information form, in front.
     /// </summary>
-    private static unsafe void Report(CMainFrame* j, string text)
+    private static unsafe void Report(CMainFrame* pThis, string text)
     {
-        InformatForm form = Target((gcroot<GreetingDlg.InformatForm>*)((nint)j + 1576));
+        InformatForm form = Target((gcroot<GreetingDlg.InformatForm>*)((nint)pThis + 1576));
         form.reportBox.Text = text;
         form.Show();
         form.BringToFront();
     }
 
-    private static unsafe void DispReport(CMainFrame* j)
+    private static unsafe void DispReport(CMainFrame* pThis)
     {
-        CDataRecordDoc* doc = GetActiveDocument(j);
+        CDataRecordDoc* doc = GetActiveDocument(pThis);
         if (doc == null)
         {
-            Report(j, "No data file is open.");
+            Report(pThis, "No data file is open.");
         }
         else if (*(int*)((nint)doc + 61896) < 128)
         {
-            Report(j, $"The data file holds {*(int*)((nint)doc + 61896)} records: fewer than 128 are not loaded.");
+            Report(pThis, $"The data file holds {*(int*)((nint)doc + 61896)} records: fewer than 128 are not loaded.");
         }
         else
         {
-            Report(j, string.Format(CultureInfo.InvariantCulture, "Records used: {0}\r\nMean change: {1:G6}\r\nMean absolute change: {2:G6}",
-                *(int*)((nint)j + 1556), *(double*)((nint)pManagement + 384), *(double*)((nint)pManagement + 392)));
+            Report(pThis, string.Format(CultureInfo.InvariantCulture, "Records used: {0}\r\nMean change: {1:G6}\r\nMean absolute change: {2:G6}",
+                *(int*)((nint)pThis + 1556), *(double*)((nint)pManagement + 384), *(double*)((nint)pManagement + 392)));
         }
     }
 
-    private static unsafe void FilterReport(CMainFrame* j)
+    private static unsafe void FilterReport(CMainFrame* pThis)
     {
         int count = *(int*)pCalcFilter;
-        Report(j, count == 0 ? "Nothing to filter: no data is loaded, or too few days for the coefficient." :
+        Report(pThis, count == 0 ? "Nothing to filter: no data is loaded, or too few days for the coefficient." :
             string.Format(CultureInfo.InvariantCulture, "Filtered values: {0}\r\nLast value: {1:G6}", count, *(double*)((nint)pCalcFilter + 8 + (count - 1) * 8)));
     }
 
@@ -319,7 +319,7 @@ internal partial class Module1
     /// Reads an ASCII data file, one StockInfo10 record a line, into a new document that replaces the
     /// active one, and loads it with LoadDataRecords.
     /// </summary>
-    internal static unsafe void OpenDataFile(CMainFrame* j, string path)
+    internal static unsafe void OpenDataFile(CMainFrame* pThis, string path)
     {
         string[] lines;
         try
@@ -328,7 +328,7 @@ internal partial class Module1
         }
         catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is ArgumentException || e is NotSupportedException)
         {
-            Report(j, $"Cannot read {path}: {e.Message}");
+            Report(pThis, $"Cannot read {path}: {e.Message}");
             return;
         }
         CDataRecordDoc* doc = (CDataRecordDoc*)@new((uint)sizeof(CDataRecordDoc));
@@ -349,14 +349,14 @@ internal partial class Module1
             }
             if (!ok)
             {
-                Report(j, $"{path}, line {n + 1}: not numbers.");
+                Report(pThis, $"{path}, line {n + 1}: not numbers.");
                 CloseDoc(doc);
                 return;
             }
         }
         CloseDoc(activeDoc);
         activeDoc = doc;
-        LoadDataRecords(j, doc);
+        LoadDataRecords(pThis, doc);
     }
 
     private static unsafe void CloseDoc(CDataRecordDoc* doc)
@@ -376,11 +376,11 @@ internal partial class Module1
     /// <summary>
     /// Fetches string.Format(QuoteUrl, kind, symbol) into the data folder and opens it as a data file.
     /// </summary>
-    private static unsafe void DownloadQuotes(CMainFrame* j, string kind, string symbol)
+    private static unsafe void DownloadQuotes(CMainFrame* pThis, string kind, string symbol)
     {
         if (symbol.Length == 0)
         {
-            Report(j, "Enter a symbol to download.");
+            Report(pThis, "Enter a symbol to download.");
             return;
         }
         string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
@@ -396,10 +396,10 @@ internal partial class Module1
         }
         catch (WebException e)
         {
-            Report(j, $"Download of {url} failed: {e.Message}");
+            Report(pThis, $"Download of {url} failed: {e.Message}");
             return;
         }
         lastSymbol = symbol;
-        OpenDataFile(j, file);
+        OpenDataFile(pThis, file);
     }
 }

@@ -7,16 +7,16 @@ internal partial class Module1
     /// <summary>
     /// Stores the MRA choice and runs FilterThreadProc on a worker thread with the frame's window handle.
     /// </summary>
-    internal static unsafe void StartFilterThread(CMainFrame* j, int bMRA)
+    internal static unsafe void StartFilterThread(CMainFrame* pThis, int bMRA)
     {
         g_bMRA = bMRA != 0;
-        nint hWnd = *(nint*)((nint)j + 32);
+        nint hWnd = *(nint*)((nint)pThis + 32);
         new Thread(() => FilterThreadProc((void*)hWnd)) { IsBackground = true }.Start();
     }
 
-    internal static unsafe void ClearFilterResult(CCalcFilter* j)
+    internal static unsafe void ClearFilterResult(CCalcFilter* pThis)
     {
-        *(int*)j = 0;
+        *(int*)pThis = 0;
     }
 
     private static unsafe double Mean(double* x, int count)
@@ -35,11 +35,11 @@ internal partial class Module1
     /// 2 linearly weighted, others triangular moving average. Value k ends on day k + nCoef - 1, but the
     /// exponential one, which has a value for every day.
     /// </summary>
-    internal static unsafe void ApplyFilter(CCalcFilter* j, int nTyp, int nCoef, bool bUseAlt, bool bMRA)
+    internal static unsafe void ApplyFilter(CCalcFilter* pThis, int nTyp, int nCoef, bool bUseAlt, bool bMRA)
     {
         double* x = (double*)((nint)pManagement + (bUseAlt ? 424 : 33192));
         int n = *(int*)((nint)pManagement + 376);
-        double* y = (double*)((nint)j + 8);
+        double* y = (double*)((nint)pThis + 8);
         int count = 0;
         if (bMRA)
         {
@@ -91,6 +91,6 @@ internal partial class Module1
                 y[count] = sum;
             }
         }
-        *(int*)j = count;
+        *(int*)pThis = count;
     }
 }

@@ -33,13 +33,13 @@ internal partial class Module1
     /// Bounds-checked element address in a string array. The element count is at offset 8 and the
     /// data pointer at offset 4. Elements are 4 bytes apart, so index 3 resolves to data + 12.
     /// </summary>
-    internal static unsafe ATL.CStringT* ElementAt(CStringArray* j, int nIndex)
+    internal static unsafe ATL.CStringT* ElementAt(CStringArray* pThis, int nIndex)
     {
         // Valid indices are 0 to count - 1. A negative index, or one equal to the count, fails the
         // check.
-        if (nIndex >= 0 && nIndex < *(int*)((nint)j + 8))
+        if (nIndex >= 0 && nIndex < *(int*)((nint)pThis + 8))
         {
-            return (ATL.CStringT*)(nIndex * 4 + *(int*)((nint)j + 4));
+            return (ATL.CStringT*)(nIndex * 4 + *(int*)((nint)pThis + 4));
         }
         // AfxThrowInvalidArgException throws, so the null return after it is never reached by a
         // caller.
@@ -47,7 +47,7 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe void yo(CObject* j)
+    internal static unsafe void yo(CObject* pThis)
     {
     }
 
@@ -67,9 +67,9 @@ internal partial class Module1
     /// <summary>
     /// Returns the field at offset 200 as unsigned.
     /// </summary>
-    internal static unsafe uint yt(CFrameWnd* j)
+    internal static unsafe uint yt(CFrameWnd* pThis)
     {
-        return (uint)(*(int*)((nint)j + 200));
+        return (uint)(*(int*)((nint)pThis + 200));
     }
 
     /// <summary>
@@ -83,25 +83,25 @@ internal partial class Module1
     /// <summary>
     /// Zeroes the window's pointer and handle fields at construction, before anything reads them.
     /// </summary>
-    internal static unsafe void Construct(CWnd* j, uint reserved)
+    internal static unsafe void Construct(CWnd* pThis, uint reserved)
     {
-        *(int*)((nint)j + 8) = 0;
-        *(int*)((nint)j + 28) = 0;
-        *(int*)((nint)j + 32) = 0;
-        *(int*)((nint)j + 40) = 0;
-        *(int*)((nint)j + 44) = 0;
-        *(int*)((nint)j + 80) = 0;
-        *(int*)((nint)j + 84) = 0;
-        *(int*)((nint)j + 92) = 0;
-        *(int*)((nint)j + 100) = 0;
-        *(int*)((nint)j + 104) = 0;
-        *(int*)((nint)j + 108) = 0;
-        *(int*)((nint)j + 112) = 0;
+        *(int*)((nint)pThis + 8) = 0;
+        *(int*)((nint)pThis + 28) = 0;
+        *(int*)((nint)pThis + 32) = 0;
+        *(int*)((nint)pThis + 40) = 0;
+        *(int*)((nint)pThis + 44) = 0;
+        *(int*)((nint)pThis + 80) = 0;
+        *(int*)((nint)pThis + 84) = 0;
+        *(int*)((nint)pThis + 92) = 0;
+        *(int*)((nint)pThis + 100) = 0;
+        *(int*)((nint)pThis + 104) = 0;
+        *(int*)((nint)pThis + 108) = 0;
+        *(int*)((nint)pThis + 112) = 0;
     }
 
-    internal static unsafe void Destruct(DataVec* j)
+    internal static unsafe void Destruct(DataVec* pThis)
     {
-        free(*(int*)j);
+        free(*(int*)pThis);
     }
 
     internal static unsafe CRuntimeClass* GetBaseClass()
@@ -109,33 +109,33 @@ internal partial class Module1
         return GetMDIFrameWndClass();
     }
 
-    internal static unsafe AFX_MSGMAP* GetMessageMap(CMainFrame* j)
+    internal static unsafe AFX_MSGMAP* GetMessageMap(CMainFrame* pThis)
     {
         return GetThisMessageMap();
     }
 
-    internal static unsafe void Destruct(CMDIFrameWnd* j)
+    internal static unsafe void Destruct(CMDIFrameWnd* pThis)
     {
-        Destruct((CFrameWnd*)j);
+        Destruct((CFrameWnd*)pThis);
     }
 
-    internal static unsafe void Destruct(bh* j)
+    internal static unsafe void Destruct(bh* pThis)
     {
-        Destruct((CPtrList*)j);
+        Destruct((CPtrList*)pThis);
     }
 
-    internal static unsafe void Destruct(bi* j)
+    internal static unsafe void Destruct(bi* pThis)
     {
-        Destruct((CPtrList*)j);
+        Destruct((CPtrList*)pThis);
     }
 
     /// <summary>
     /// Returns 0, leaving the create structure unchanged, when the base frame rejects it. Only on
     /// success is the style field at offset 32 overwritten.
     /// </summary>
-    internal static unsafe int PreCreateWindow(CMainFrame* j, tagCREATESTRUCTW* cs)
+    internal static unsafe int PreCreateWindow(CMainFrame* pThis, tagCREATESTRUCTW* cs)
     {
-        if (PreCreateWindow((CMDIFrameWnd*)j, cs) == 0)
+        if (PreCreateWindow((CMDIFrameWnd*)pThis, cs) == 0)
         {
             return 0;
         }
@@ -148,7 +148,7 @@ internal partial class Module1
     /// changes and per-day indicator values. Documents with fewer than 128 records are ignored, and
     /// at most 4096 records are used.
     /// </summary>
-    internal static unsafe void LoadDataRecords(CMainFrame* j, CDataRecordDoc* pDoc)
+    internal static unsafe void LoadDataRecords(CMainFrame* pThis, CDataRecordDoc* pDoc)
     {
         int recordCount = *(int*)((nint)pDoc + 61896);
         // Below 128 records nothing is written, not even the clearing below, so the buffers keep
@@ -167,7 +167,7 @@ internal partial class Module1
         {
             usedCount = 4096;
         }
-        *(int*)((nint)j + 1556) = usedCount;
+        *(int*)((nint)pThis + 1556) = usedCount;
         *(int*)((nint)pManagement + 376) = usedCount;
         *(int*)((nint)pManagement + 340) = *(int*)((nint)pManagement + 376);
         *(int*)((nint)pManagement + 344) = *(int*)((nint)pManagement + 380);
@@ -246,13 +246,13 @@ internal partial class Module1
                 CManagement* changeSlot = (CManagement*)((nint)pManagement + (nint)dayOffset + 32760);
                 *(double*)changeSlot = change;
                 CManagement* changeSum = (CManagement*)((nint)pManagement + 384);
-                *(double*)changeSum = change / (double)(*(int*)((nint)j + 1556) - 1) + *(double*)changeSum;
+                *(double*)changeSum = change / (double)(*(int*)((nint)pThis + 1556) - 1) + *(double*)changeSum;
                 // Twice the absolute change goes into the fourth array, also at index - 1, and its
                 // mean is built the same way.
                 double absChange = Math.Abs(*(double*)changeSlot) * 2.0;
                 *(double*)((nint)pManagement + (nint)dayOffset + 65528) = absChange;
                 CManagement* absChangeSum = (CManagement*)((nint)pManagement + 392);
-                *(double*)absChangeSum = absChange / (double)(*(int*)((nint)j + 1556) - 1) + *(double*)absChangeSum;
+                *(double*)absChangeSum = absChange / (double)(*(int*)((nint)pThis + 1556) - 1) + *(double*)absChangeSum;
             }
             // Indicator values are copied only for the first 2049 records (index 0 to 2048). Later
             // records still get log prices and changes.
@@ -380,14 +380,14 @@ internal partial class Module1
     /// Creates every dialog form, attaches three of them to the frame's window, and routes their
     /// button events to one handler object.
     /// </summary>
-    internal static unsafe void CreateForms(CMainFrame* j)
+    internal static unsafe void CreateForms(CMainFrame* pThis)
     {
         // Graphical user Interface
         HWND__* parentWindow;
         // When the frame pointer is null, the forms are given a null parent window.
-        if (j != null)
+        if (pThis != null)
         {
-            parentWindow = *(HWND__**)((nint)j + 32);
+            parentWindow = *(HWND__**)((nint)pThis + 32);
         }
         else
         {
@@ -395,170 +395,170 @@ internal partial class Module1
         }
         // Each form is stored in its own slot on the frame, 4 bytes apart, except slot 1580 and
         // slot 1584. Slot 1584 is filled when the filter dialog is shown.
-        Assign((gcroot<XPlainDlg.XPlainForm00>*)((nint)j + 1560), new XPlainDlg.XPlainForm00());
-        Assign((gcroot<GreetingDlg.GreetingForm>*)((nint)j + 1568), new GreetingDlg.GreetingForm());
-        Assign((gcroot<GreetingDlg.GrindingForm>*)((nint)j + 1572), new GreetingDlg.GrindingForm());
-        Assign((gcroot<GreetingDlg.InformatForm>*)((nint)j + 1576), new GreetingDlg.InformatForm());
-        Assign((gcroot<DownloadDlg.ParseASCIIForm>*)((nint)j + 1592), new DownloadDlg.ParseASCIIForm());
-        Assign((gcroot<DownloadDlg.AutoDownLoadForm>*)((nint)j + 1588), new DownloadDlg.AutoDownLoadForm());
-        Assign((gcroot<DownloadDlg.DownloadInDayDataForm>*)((nint)j + 1596), new DownloadDlg.DownloadInDayDataForm());
-        Assign((gcroot<DownloadDlg.DownloadDailyDataForm>*)((nint)j + 1600), new DownloadDlg.DownloadDailyDataForm());
-        Assign((gcroot<DownloadDlg.DownloadHistlDataForm>*)((nint)j + 1604), new DownloadDlg.DownloadHistlDataForm());
-        Assign((gcroot<DownloadDlg.DownloadFundlDataForm>*)((nint)j + 1608), new DownloadDlg.DownloadFundlDataForm());
-        Assign((gcroot<DownloadDlg.UpdateDataForm>*)((nint)j + 1612), new DownloadDlg.UpdateDataForm());
+        Assign((gcroot<XPlainDlg.XPlainForm00>*)((nint)pThis + 1560), new XPlainDlg.XPlainForm00());
+        Assign((gcroot<GreetingDlg.GreetingForm>*)((nint)pThis + 1568), new GreetingDlg.GreetingForm());
+        Assign((gcroot<GreetingDlg.GrindingForm>*)((nint)pThis + 1572), new GreetingDlg.GrindingForm());
+        Assign((gcroot<GreetingDlg.InformatForm>*)((nint)pThis + 1576), new GreetingDlg.InformatForm());
+        Assign((gcroot<DownloadDlg.ParseASCIIForm>*)((nint)pThis + 1592), new DownloadDlg.ParseASCIIForm());
+        Assign((gcroot<DownloadDlg.AutoDownLoadForm>*)((nint)pThis + 1588), new DownloadDlg.AutoDownLoadForm());
+        Assign((gcroot<DownloadDlg.DownloadInDayDataForm>*)((nint)pThis + 1596), new DownloadDlg.DownloadInDayDataForm());
+        Assign((gcroot<DownloadDlg.DownloadDailyDataForm>*)((nint)pThis + 1600), new DownloadDlg.DownloadDailyDataForm());
+        Assign((gcroot<DownloadDlg.DownloadHistlDataForm>*)((nint)pThis + 1604), new DownloadDlg.DownloadHistlDataForm());
+        Assign((gcroot<DownloadDlg.DownloadFundlDataForm>*)((nint)pThis + 1608), new DownloadDlg.DownloadFundlDataForm());
+        Assign((gcroot<DownloadDlg.UpdateDataForm>*)((nint)pThis + 1612), new DownloadDlg.UpdateDataForm());
         // Only the ASCII parsing, auto-download and update forms are reparented to the frame
         // window. The others stay top-level.
-        SetParent((HWND__*)Target((gcroot<DownloadDlg.ParseASCIIForm>*)((nint)j + 1592)).Handle.ToPointer(), parentWindow);
-        SetParent((HWND__*)Target((gcroot<DownloadDlg.AutoDownLoadForm>*)((nint)j + 1588)).Handle.ToPointer(), parentWindow);
-        SetParent((HWND__*)Target((gcroot<DownloadDlg.UpdateDataForm>*)((nint)j + 1612)).Handle.ToPointer(), parentWindow);
+        SetParent((HWND__*)Target((gcroot<DownloadDlg.ParseASCIIForm>*)((nint)pThis + 1592)).Handle.ToPointer(), parentWindow);
+        SetParent((HWND__*)Target((gcroot<DownloadDlg.AutoDownLoadForm>*)((nint)pThis + 1588)).Handle.ToPointer(), parentWindow);
+        SetParent((HWND__*)Target((gcroot<DownloadDlg.UpdateDataForm>*)((nint)pThis + 1612)).Handle.ToPointer(), parentWindow);
         // Most events below are static members of the form classes. Each call to this method adds
         // another subscription, so a handler would run once for every time it was attached.
-        Target((gcroot<XPlainDlg.XPlainForm00>*)((nint)j + 1560)).button1.Click += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick00;
-        GreetingForm.ClickEventGetStartd += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick01;
-        GreetingForm.ClickEventStatTests += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick02;
-        GrindingForm.ClickEventExit += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick03;
-        GrindingForm.ClickEventLPFilters += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick04;
-        GrindingForm.ClickEventStatTests += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick05;
-        InformatForm.ClickEventDisp += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick06;
-        InformatForm.ClickEventView += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick07;
-        GreetingForm.HelpEvent1 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick11;
-        GreetingForm.HelpEvent2 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick12;
-        GreetingForm.HelpEvent3 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick13;
-        GreetingForm.HelpEvent4 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick14;
-        GreetingForm.HelpEvent5 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick15;
-        GreetingForm.HelpEvent6 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick16;
-        GreetingForm.HelpEvent7 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick17;
-        GreetingForm.HelpEvent8 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick18;
-        GrindingForm.ButtonEvent0 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick20;
-        GrindingForm.ButtonEvent1 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick21;
-        GrindingForm.ButtonEvent2 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick22;
-        GrindingForm.ButtonEvent3 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick23;
-        GrindingForm.ButtonEvent4 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick24;
-        GrindingForm.ButtonEvent5 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick25;
-        GrindingForm.ButtonEvent6 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick26;
-        GrindingForm.ButtonEvent7 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick27;
-        GrindingForm.ButtonEvent8 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick28;
-        InformatForm.HelpEvent1 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick31;
-        InformatForm.HelpEvent2 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick32;
-        InformatForm.HelpEvent3 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick33;
-        InformatForm.HelpEvent4 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick34;
-        InformatForm.HelpEvent5 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick35;
-        InformatForm.HelpEvent6 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick36;
-        InformatForm.HelpEvent7 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick37;
-        InformatForm.HelpEvent8 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick38;
-        AutoDownLoadForm.ClickEventSetTimer += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick54;
-        AutoDownLoadForm.ClickEventHelpTopics += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick55;
-        ParseASCIIForm.ClickEventParseASCII += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick56;
-        ParseASCIIForm.ClickEventHelpTopics += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick57;
-        DownloadDailyDataForm.ClickEventDownloadData += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick58;
-        DownloadDailyDataForm.ClickEventHelpTopics += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick59;
-        DownloadInDayDataForm.ClickEventDownloadData += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick60;
-        DownloadInDayDataForm.ClickEventHelpTopics += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick61;
-        DownloadHistlDataForm.ClickEventDownloadData += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick62;
-        DownloadHistlDataForm.ClickEventHelpTopics += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick63;
-        DownloadFundlDataForm.ClickEventDownloadData += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick64;
-        DownloadFundlDataForm.ClickEventHelpTopics += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick65;
+        Target((gcroot<XPlainDlg.XPlainForm00>*)((nint)pThis + 1560)).button1.Click += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick00;
+        GreetingForm.ClickEventGetStartd += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick01;
+        GreetingForm.ClickEventStatTests += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick02;
+        GrindingForm.ClickEventExit += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick03;
+        GrindingForm.ClickEventLPFilters += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick04;
+        GrindingForm.ClickEventStatTests += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick05;
+        InformatForm.ClickEventDisp += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick06;
+        InformatForm.ClickEventView += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick07;
+        GreetingForm.HelpEvent1 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick11;
+        GreetingForm.HelpEvent2 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick12;
+        GreetingForm.HelpEvent3 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick13;
+        GreetingForm.HelpEvent4 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick14;
+        GreetingForm.HelpEvent5 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick15;
+        GreetingForm.HelpEvent6 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick16;
+        GreetingForm.HelpEvent7 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick17;
+        GreetingForm.HelpEvent8 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick18;
+        GrindingForm.ButtonEvent0 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick20;
+        GrindingForm.ButtonEvent1 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick21;
+        GrindingForm.ButtonEvent2 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick22;
+        GrindingForm.ButtonEvent3 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick23;
+        GrindingForm.ButtonEvent4 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick24;
+        GrindingForm.ButtonEvent5 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick25;
+        GrindingForm.ButtonEvent6 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick26;
+        GrindingForm.ButtonEvent7 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick27;
+        GrindingForm.ButtonEvent8 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick28;
+        InformatForm.HelpEvent1 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick31;
+        InformatForm.HelpEvent2 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick32;
+        InformatForm.HelpEvent3 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick33;
+        InformatForm.HelpEvent4 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick34;
+        InformatForm.HelpEvent5 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick35;
+        InformatForm.HelpEvent6 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick36;
+        InformatForm.HelpEvent7 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick37;
+        InformatForm.HelpEvent8 += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick38;
+        AutoDownLoadForm.ClickEventSetTimer += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick54;
+        AutoDownLoadForm.ClickEventHelpTopics += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick55;
+        ParseASCIIForm.ClickEventParseASCII += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick56;
+        ParseASCIIForm.ClickEventHelpTopics += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick57;
+        DownloadDailyDataForm.ClickEventDownloadData += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick58;
+        DownloadDailyDataForm.ClickEventHelpTopics += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick59;
+        DownloadInDayDataForm.ClickEventDownloadData += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick60;
+        DownloadInDayDataForm.ClickEventHelpTopics += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick61;
+        DownloadHistlDataForm.ClickEventDownloadData += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick62;
+        DownloadHistlDataForm.ClickEventHelpTopics += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick63;
+        DownloadFundlDataForm.ClickEventDownloadData += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick64;
+        DownloadFundlDataForm.ClickEventHelpTopics += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick65;
     }
 
     /// <summary>
     /// Sets six one-byte flags on the frame to 1.
     /// </summary>
-    internal static unsafe void SetFrameFlags(CMainFrame* j)
+    internal static unsafe void SetFrameFlags(CMainFrame* pThis)
     {
-        *(sbyte*)((nint)j + 484) = 1;
-        *(sbyte*)((nint)j + 486) = 1;
-        *(sbyte*)((nint)j + 485) = 1;
-        *(sbyte*)((nint)j + 487) = 1;
-        *(sbyte*)((nint)j + 488) = 1;
-        *(sbyte*)((nint)j + 489) = 1;
+        *(sbyte*)((nint)pThis + 484) = 1;
+        *(sbyte*)((nint)pThis + 486) = 1;
+        *(sbyte*)((nint)pThis + 485) = 1;
+        *(sbyte*)((nint)pThis + 487) = 1;
+        *(sbyte*)((nint)pThis + 488) = 1;
+        *(sbyte*)((nint)pThis + 489) = 1;
     }
 
     /// <summary>
     /// Construction-time reset of a progress dialog. The dialog base is initialised first, then
     /// five child windows 116 bytes apart starting at offset 184.
     /// </summary>
-    internal static unsafe void Construct(CProgressDlg0* j, uint reserved)
+    internal static unsafe void Construct(CProgressDlg0* pThis, uint reserved)
     {
-        Construct((CDialog*)j, 0u);
-        *(int*)((nint)j + 148) = 0;
-        *(int*)((nint)j + 164) = 0;
-        Construct((CWnd*)((nint)j + 184), 0u);
-        Construct((CWnd*)((nint)j + 300), 0u);
-        Construct((CWnd*)((nint)j + 416), 0u);
-        Construct((CWnd*)((nint)j + 532), 0u);
-        Construct((CWnd*)((nint)j + 648), 0u);
+        Construct((CDialog*)pThis, 0u);
+        *(int*)((nint)pThis + 148) = 0;
+        *(int*)((nint)pThis + 164) = 0;
+        Construct((CWnd*)((nint)pThis + 184), 0u);
+        Construct((CWnd*)((nint)pThis + 300), 0u);
+        Construct((CWnd*)((nint)pThis + 416), 0u);
+        Construct((CWnd*)((nint)pThis + 532), 0u);
+        Construct((CWnd*)((nint)pThis + 648), 0u);
     }
 
     /// <summary>
     /// Same as the five-child reset, with two more child windows at 764 and 880, seven in all.
     /// </summary>
-    internal static unsafe void Construct(CProgressDlg1* j, uint reserved)
+    internal static unsafe void Construct(CProgressDlg1* pThis, uint reserved)
     {
-        Construct((CDialog*)j, 0u);
-        *(int*)((nint)j + 148) = 0;
-        *(int*)((nint)j + 164) = 0;
-        Construct((CWnd*)((nint)j + 184), 0u);
-        Construct((CWnd*)((nint)j + 300), 0u);
-        Construct((CWnd*)((nint)j + 416), 0u);
-        Construct((CWnd*)((nint)j + 532), 0u);
-        Construct((CWnd*)((nint)j + 648), 0u);
-        Construct((CWnd*)((nint)j + 764), 0u);
-        Construct((CWnd*)((nint)j + 880), 0u);
+        Construct((CDialog*)pThis, 0u);
+        *(int*)((nint)pThis + 148) = 0;
+        *(int*)((nint)pThis + 164) = 0;
+        Construct((CWnd*)((nint)pThis + 184), 0u);
+        Construct((CWnd*)((nint)pThis + 300), 0u);
+        Construct((CWnd*)((nint)pThis + 416), 0u);
+        Construct((CWnd*)((nint)pThis + 532), 0u);
+        Construct((CWnd*)((nint)pThis + 648), 0u);
+        Construct((CWnd*)((nint)pThis + 764), 0u);
+        Construct((CWnd*)((nint)pThis + 880), 0u);
     }
 
     /// <summary>
     /// The base window fields are reset first, then the seven dialog-specific fields from offset
     /// 120 to 144.
     /// </summary>
-    internal static unsafe void Construct(CDialog* j, uint reserved)
+    internal static unsafe void Construct(CDialog* pThis, uint reserved)
     {
-        Construct((CWnd*)j, 0u);
-        *(int*)((nint)j + 120) = 0;
-        *(int*)((nint)j + 124) = 0;
-        *(int*)((nint)j + 128) = 0;
-        *(int*)((nint)j + 132) = 0;
-        *(int*)((nint)j + 136) = 0;
-        *(int*)((nint)j + 140) = 0;
-        *(int*)((nint)j + 144) = 0;
+        Construct((CWnd*)pThis, 0u);
+        *(int*)((nint)pThis + 120) = 0;
+        *(int*)((nint)pThis + 124) = 0;
+        *(int*)((nint)pThis + 128) = 0;
+        *(int*)((nint)pThis + 132) = 0;
+        *(int*)((nint)pThis + 136) = 0;
+        *(int*)((nint)pThis + 140) = 0;
+        *(int*)((nint)pThis + 144) = 0;
     }
 
     /// <summary>
     /// Sends code 22 through OnButtonClick.
     /// </summary>
-    internal static unsafe void OnGrindingButton2(CMainFrame* j)
+    internal static unsafe void OnGrindingButton2(CMainFrame* pThis)
     {
-        OnButtonClick(j, 22);
+        OnButtonClick(pThis, 22);
     }
 
-    internal static unsafe void aao(CMainFrame* j)
-    {
-    }
-
-    internal static unsafe void aap(CMainFrame* j)
+    internal static unsafe void aao(CMainFrame* pThis)
     {
     }
 
-    internal static unsafe void aaq(CMainFrame* j)
+    internal static unsafe void aap(CMainFrame* pThis)
     {
     }
 
-    internal static unsafe void aar(CMainFrame* j)
+    internal static unsafe void aaq(CMainFrame* pThis)
     {
     }
 
-    internal static unsafe void aas(CMainFrame* j)
+    internal static unsafe void aar(CMainFrame* pThis)
     {
     }
 
-    internal static unsafe void aat(CMainFrame* j)
+    internal static unsafe void aas(CMainFrame* pThis)
     {
     }
 
-    internal static unsafe void aau(CMainFrame* j)
+    internal static unsafe void aat(CMainFrame* pThis)
     {
     }
 
-    internal static unsafe void aav(CMainFrame* j)
+    internal static unsafe void aau(CMainFrame* pThis)
+    {
+    }
+
+    internal static unsafe void aav(CMainFrame* pThis)
     {
     }
 
@@ -566,16 +566,16 @@ internal partial class Module1
     /// Shows the filter or statistics chooser as a modal dialog. A new form is created on every
     /// call and replaces the one in slot 1584.
     /// </summary>
-    internal static unsafe void ShowChoiceFilterForm(CMainFrame* j, [MarshalAs(UnmanagedType.U1)] bool bIsStatTest)
+    internal static unsafe void ShowChoiceFilterForm(CMainFrame* pThis, [MarshalAs(UnmanagedType.U1)] bool bIsStatTest)
     {
         // Show Dialog Screen
-        gcroot<CalcFilters.ChoiceFilterForm>* filterForm = (gcroot<CalcFilters.ChoiceFilterForm>*)((nint)j + 1584);
+        gcroot<CalcFilters.ChoiceFilterForm>* filterForm = (gcroot<CalcFilters.ChoiceFilterForm>*)((nint)pThis + 1584);
         Assign(filterForm, new CalcFilters.ChoiceFilterForm());
         // Handlers are attached before ShowDialog, because the dialog blocks until it is dismissed
         // and events raised earlier would have no listener.
-        Target(filterForm).ClickEventSelect += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick51;
-        Target(filterForm).ClickEventCancel += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick52;
-        Target(filterForm).ClickEventHelpTopics += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)j + 1616), j).OnClick53;
+        Target(filterForm).ClickEventSelect += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick51;
+        Target(filterForm).ClickEventCancel += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick52;
+        Target(filterForm).ClickEventHelpTopics += GetProxy((delegate_proxy_factory<CMainFrame>*)((nint)pThis + 1616), pThis).OnClick53;
         // The mode flag must be set before the dialog is shown, so the form sees it while it is
         // open.
         Target(filterForm).m_bIsStatTest = bIsStatTest;
@@ -584,88 +584,88 @@ internal partial class Module1
         Target(filterForm).Close();
     }
 
-    internal static unsafe void OnParseAscii(CMainFrame* j)
+    internal static unsafe void OnParseAscii(CMainFrame* pThis)
     {
         // Show Dialog Screen
-        Target((gcroot<DownloadDlg.ParseASCIIForm>*)((nint)j + 1592)).Show();
+        Target((gcroot<DownloadDlg.ParseASCIIForm>*)((nint)pThis + 1592)).Show();
     }
 
-    internal static unsafe void OnUpdateData(CMainFrame* j)
+    internal static unsafe void OnUpdateData(CMainFrame* pThis)
     {
         // Show Dialog Screen
-        Target((gcroot<DownloadDlg.UpdateDataForm>*)((nint)j + 1612)).Show();
+        Target((gcroot<DownloadDlg.UpdateDataForm>*)((nint)pThis + 1612)).Show();
     }
 
     /// <summary>
     /// Construction-time reset of the data document. The base document comes first, then the list
     /// and count fields used when the records are loaded.
     /// </summary>
-    internal static unsafe void Construct(CDataRecordDoc* j, uint reserved)
+    internal static unsafe void Construct(CDataRecordDoc* pThis, uint reserved)
     {
-        Construct((CDocument*)j, 0u);
-        *(int*)((nint)j + 61884 + 4) = 0;
-        *(int*)((nint)j + 61884 + 8) = 0;
-        *(int*)((nint)j + 61884 + 16) = 0;
-        *(int*)((nint)j + 61884 + 20) = 0;
-        *(int*)((nint)j + 68220) = 0;
-        *(int*)((nint)j + 68240) = 0;
-        *(int*)((nint)j + 68260) = 0;
-        *(int*)((nint)j + 68280) = 0;
-        *(int*)((nint)j + 68300) = 0;
-        *(int*)((nint)j + 68320) = 0;
-        *(int*)((nint)j + 68340) = 0;
-        *(int*)((nint)j + 68360) = 0;
-        *(int*)((nint)j + 68376 + 4) = 0;
-        *(int*)((nint)j + 68376 + 8) = 0;
-        *(int*)((nint)j + 68376 + 16) = 0;
-        *(int*)((nint)j + 68376 + 20) = 0;
-        *(int*)((nint)j + 68404 + 4) = 0;
-        *(int*)((nint)j + 68404 + 8) = 0;
-        *(int*)((nint)j + 68404 + 16) = 0;
-        *(int*)((nint)j + 68404 + 20) = 0;
-        *(int*)((nint)j + 68432) = 0;
-        *(int*)((nint)j + 68532) = 0;
-        *(int*)((nint)j + 68536) = 0;
-        *(int*)((nint)j + 68540) = 0;
-        *(int*)((nint)j + 68544) = 0;
-        *(int*)((nint)j + 68548) = 0;
-        *(int*)((nint)j + 68552) = 0;
+        Construct((CDocument*)pThis, 0u);
+        *(int*)((nint)pThis + 61884 + 4) = 0;
+        *(int*)((nint)pThis + 61884 + 8) = 0;
+        *(int*)((nint)pThis + 61884 + 16) = 0;
+        *(int*)((nint)pThis + 61884 + 20) = 0;
+        *(int*)((nint)pThis + 68220) = 0;
+        *(int*)((nint)pThis + 68240) = 0;
+        *(int*)((nint)pThis + 68260) = 0;
+        *(int*)((nint)pThis + 68280) = 0;
+        *(int*)((nint)pThis + 68300) = 0;
+        *(int*)((nint)pThis + 68320) = 0;
+        *(int*)((nint)pThis + 68340) = 0;
+        *(int*)((nint)pThis + 68360) = 0;
+        *(int*)((nint)pThis + 68376 + 4) = 0;
+        *(int*)((nint)pThis + 68376 + 8) = 0;
+        *(int*)((nint)pThis + 68376 + 16) = 0;
+        *(int*)((nint)pThis + 68376 + 20) = 0;
+        *(int*)((nint)pThis + 68404 + 4) = 0;
+        *(int*)((nint)pThis + 68404 + 8) = 0;
+        *(int*)((nint)pThis + 68404 + 16) = 0;
+        *(int*)((nint)pThis + 68404 + 20) = 0;
+        *(int*)((nint)pThis + 68432) = 0;
+        *(int*)((nint)pThis + 68532) = 0;
+        *(int*)((nint)pThis + 68536) = 0;
+        *(int*)((nint)pThis + 68540) = 0;
+        *(int*)((nint)pThis + 68544) = 0;
+        *(int*)((nint)pThis + 68548) = 0;
+        *(int*)((nint)pThis + 68552) = 0;
     }
 
-    internal static unsafe void Construct(CDocument* j, uint reserved)
+    internal static unsafe void Construct(CDocument* pThis, uint reserved)
     {
-        *(int*)((nint)j + 8) = 0;
-        *(int*)((nint)j + 28) = 0;
-        *(int*)((nint)j + 40) = 0;
-        *(int*)((nint)j + 44 + 4) = 0;
-        *(int*)((nint)j + 44 + 8) = 0;
-        *(int*)((nint)j + 44 + 16) = 0;
-        *(int*)((nint)j + 44 + 20) = 0;
-        *(int*)((nint)j + 84) = 0;
-        *(int*)((nint)j + 104) = 0;
-        *(int*)((nint)j + 112) = 0;
-        *(int*)((nint)j + 116) = 0;
-        *(int*)((nint)j + 120 + 4) = 0;
-        *(int*)((nint)j + 120 + 8) = 0;
-        *(int*)((nint)j + 120 + 16) = 0;
-        *(int*)((nint)j + 120 + 20) = 0;
-        *(int*)((nint)j + 148) = 0;
-        *(int*)((nint)j + 152) = 0;
-        *(int*)((nint)j + 188) = 0;
-        *(int*)((nint)j + 212) = 0;
+        *(int*)((nint)pThis + 8) = 0;
+        *(int*)((nint)pThis + 28) = 0;
+        *(int*)((nint)pThis + 40) = 0;
+        *(int*)((nint)pThis + 44 + 4) = 0;
+        *(int*)((nint)pThis + 44 + 8) = 0;
+        *(int*)((nint)pThis + 44 + 16) = 0;
+        *(int*)((nint)pThis + 44 + 20) = 0;
+        *(int*)((nint)pThis + 84) = 0;
+        *(int*)((nint)pThis + 104) = 0;
+        *(int*)((nint)pThis + 112) = 0;
+        *(int*)((nint)pThis + 116) = 0;
+        *(int*)((nint)pThis + 120 + 4) = 0;
+        *(int*)((nint)pThis + 120 + 8) = 0;
+        *(int*)((nint)pThis + 120 + 16) = 0;
+        *(int*)((nint)pThis + 120 + 20) = 0;
+        *(int*)((nint)pThis + 148) = 0;
+        *(int*)((nint)pThis + 152) = 0;
+        *(int*)((nint)pThis + 188) = 0;
+        *(int*)((nint)pThis + 212) = 0;
     }
 
     /// <summary>
     /// When GetActiveDocument returns a document, the chooser opens in statistics-test mode. Otherwise the
     /// work goes to ShowGrinding.
     /// </summary>
-    internal static unsafe void OnStatTests(CMainFrame* j)
+    internal static unsafe void OnStatTests(CMainFrame* pThis)
     {
-        if (GetActiveDocument(j) != null)
+        if (GetActiveDocument(pThis) != null)
         {
-            ShowChoiceFilterForm(j, true);
+            ShowChoiceFilterForm(pThis, true);
             return;
         }
-        ShowGrinding(j);
+        ShowGrinding(pThis);
     }
 }

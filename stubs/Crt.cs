@@ -83,55 +83,55 @@ namespace DorreRia
         /// <summary>
         /// _Tidy: frees a heap buffer when built, keeping its first newSize characters inline.
         /// </summary>
-        internal static unsafe void Tidy(std.basic_string* j, bool built, uint newSize)
+        internal static unsafe void Tidy(std.basic_string* pThis, bool built, uint newSize)
         {
-            if (built && *(uint*)((nint)j + 20) >= 16U)
+            if (built && *(uint*)((nint)pThis + 20) >= 16U)
             {
-                sbyte* heap = (sbyte*)*(uint*)j;
+                sbyte* heap = (sbyte*)*(uint*)pThis;
                 if (newSize > 0U)
                 {
-                    memmove(j, heap, newSize);
+                    memmove(pThis, heap, newSize);
                 }
                 delete(heap);
             }
-            *(int*)((nint)j + 20) = 15;
-            *(uint*)((nint)j + 16) = newSize;
-            *((sbyte*)j + newSize) = 0;
+            *(int*)((nint)pThis + 20) = 15;
+            *(uint*)((nint)pThis + 16) = newSize;
+            *((sbyte*)pThis + newSize) = 0;
         }
 
         /// <summary>
         /// assign(ptr, count).
         /// </summary>
-        internal static unsafe std.basic_string* Assign(std.basic_string* j, sbyte* ptr, uint count)
+        internal static unsafe std.basic_string* Assign(std.basic_string* pThis, sbyte* ptr, uint count)
         {
-            if (count > *(uint*)((nint)j + 20))
+            if (count > *(uint*)((nint)pThis + 20))
             {
                 sbyte* heap = (sbyte*)@new(count + 1U);
                 memmove(heap, ptr, count);
-                Tidy(j, true, 0U);
-                *(uint*)j = (uint)(nint)heap;
-                *(uint*)((nint)j + 20) = count;
+                Tidy(pThis, true, 0U);
+                *(uint*)pThis = (uint)(nint)heap;
+                *(uint*)((nint)pThis + 20) = count;
             }
             else
             {
-                memmove(StringChars(j), ptr, count);
+                memmove(StringChars(pThis), ptr, count);
             }
-            *(uint*)((nint)j + 16) = count;
-            StringChars(j)[count] = 0;
-            return j;
+            *(uint*)((nint)pThis + 16) = count;
+            StringChars(pThis)[count] = 0;
+            return pThis;
         }
 
         /// <summary>
         /// assign(right, pos, count).
         /// </summary>
-        internal static unsafe std.basic_string* Assign(std.basic_string* j, std.basic_string* right, uint pos, uint count)
+        internal static unsafe std.basic_string* Assign(std.basic_string* pThis, std.basic_string* right, uint pos, uint count)
         {
             uint size = *(uint*)((nint)right + 16);
             if (pos > size)
             {
                 throw new ArgumentOutOfRangeException(nameof(pos));
             }
-            return Assign(j, StringChars(right) + pos, Math.Min(count, size - pos));
+            return Assign(pThis, StringChars(right) + pos, Math.Min(count, size - pos));
         }
     }
 }

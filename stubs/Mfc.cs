@@ -103,7 +103,7 @@ namespace DorreRia
         /// <summary>
         /// CMDIFrameWnd::PreCreateWindow: the base frame accepts every create structure.
         /// </summary>
-        internal static unsafe int PreCreateWindow(CMDIFrameWnd* j, tagCREATESTRUCTW* cs)
+        internal static unsafe int PreCreateWindow(CMDIFrameWnd* pThis, tagCREATESTRUCTW* cs)
         {
             return 1;
         }
@@ -111,60 +111,60 @@ namespace DorreRia
         /// <summary>
         /// CFrameWnd's destructor: destroys the window.
         /// </summary>
-        internal static unsafe void Destruct(CFrameWnd* j)
+        internal static unsafe void Destruct(CFrameWnd* pThis)
         {
-            Control.FromHandle(*(IntPtr*)((nint)j + 32))?.Dispose();
-            *(IntPtr*)((nint)j + 32) = IntPtr.Zero;
+            Control.FromHandle(*(IntPtr*)((nint)pThis + 32))?.Dispose();
+            *(IntPtr*)((nint)pThis + 32) = IntPtr.Zero;
         }
 
         /// <summary>
         /// CWnd::Default: the frame window has already given the message its default handling.
         /// </summary>
-        internal static unsafe void Default(CWnd* j)
+        internal static unsafe void Default(CWnd* pThis)
         {
         }
 
         /// <summary>
         /// CPtrList's destructor (RemoveAll): frees the nodes, not the data they point at.
         /// </summary>
-        internal static unsafe void Destruct(CPtrList* j)
+        internal static unsafe void Destruct(CPtrList* pThis)
         {
-            CPtrList.CNode* node = *(CPtrList.CNode**)((nint)j + 4);
+            CPtrList.CNode* node = *(CPtrList.CNode**)((nint)pThis + 4);
             while (node != null)
             {
                 CPtrList.CNode* next = node->pNext;
                 delete(node);
                 node = next;
             }
-            *(CPtrList.CNode**)((nint)j + 4) = null;
-            *(CPtrList.CNode**)((nint)j + 16) = null;
-            *(int*)((nint)j + 12) = 0;
+            *(CPtrList.CNode**)((nint)pThis + 4) = null;
+            *(CPtrList.CNode**)((nint)pThis + 16) = null;
+            *(int*)((nint)pThis + 12) = 0;
         }
 
-        internal static unsafe void AddTail(CPtrList* j, void* data)
+        internal static unsafe void AddTail(CPtrList* pThis, void* data)
         {
             CPtrList.CNode* node = (CPtrList.CNode*)@new((uint)sizeof(CPtrList.CNode));
             node->data = data;
-            node->pPrev = *(CPtrList.CNode**)((nint)j + 16);
+            node->pPrev = *(CPtrList.CNode**)((nint)pThis + 16);
             if (node->pPrev != null)
             {
                 node->pPrev->pNext = node;
             }
             else
             {
-                *(CPtrList.CNode**)((nint)j + 4) = node;
+                *(CPtrList.CNode**)((nint)pThis + 4) = node;
             }
-            *(CPtrList.CNode**)((nint)j + 16) = node;
-            *(int*)((nint)j + 12) += 1;
+            *(CPtrList.CNode**)((nint)pThis + 16) = node;
+            *(int*)((nint)pThis + 12) += 1;
         }
 
         /// <summary>
         /// CFrameWnd::LoadFrame after PreCreateWindow: creates the window with the create structure's style,
         /// its menu (a caption with id 0 opens a new menu) and its message map, and keeps the handle at +32.
         /// </summary>
-        internal static unsafe void LoadFrame(CFrameWnd* j, tagCREATESTRUCTW* cs, AFX_MSGMAP* map, string title, (string, uint)[] menu)
+        internal static unsafe void LoadFrame(CFrameWnd* pThis, tagCREATESTRUCTW* cs, AFX_MSGMAP* map, string title, (string, uint)[] menu)
         {
-            FrameWindow frame = new FrameWindow(j, map, title, menu);
+            FrameWindow frame = new FrameWindow(pThis, map, title, menu);
             if ((cs->style & 0x01000000) != 0)
             {
                 // WS_MAXIMIZE: the bounds fill the screen also where no window manager maximises it.
@@ -172,7 +172,7 @@ namespace DorreRia
                 frame.Bounds = Screen.PrimaryScreen.WorkingArea;
                 frame.WindowState = FormWindowState.Maximized;
             }
-            *(IntPtr*)((nint)j + 32) = frame.Handle;
+            *(IntPtr*)((nint)pThis + 32) = frame.Handle;
         }
     }
 }

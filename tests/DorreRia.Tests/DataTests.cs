@@ -32,7 +32,7 @@ public unsafe class DataTests
     }
 
     [Fact]
-    public void ZwLoadsFrom128RecordsAndAtMost4096()
+    public void RecordsLoadFrom128AndAtMost4096()
     {
         App.Open(App.DataFile(200, i => 50));
         App.Open(App.DataFile(127, i => 50));
